@@ -1,0 +1,9 @@
+namespace CodingClient
+{
+    /// <summary>
+    /// Holds no state.
+    /// </summary>
+    public class ChangeOpenAnswerMemento : MementoBase
+    {
+    }
+}

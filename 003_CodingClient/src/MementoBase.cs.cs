@@ -1,0 +1,9 @@
+namespace CodingClient
+{
+    /// <summary>
+    /// Common base type for view-state snapshots.
+    /// </summary>
+    public abstract class MementoBase
+    {
+    }
+}

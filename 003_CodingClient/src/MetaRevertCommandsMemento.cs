@@ -1,0 +1,7 @@
+namespace CodingClient {
+    /// <summary>
+    /// Memento for revert meta commands; declares no members.
+    /// </summary>
+    public class MetaRevertCommandsMemento : MementoBase {
+    }
+}
