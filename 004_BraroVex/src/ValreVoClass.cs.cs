@@ -279,5 +279,18 @@ public class ValreVoClass : _DValreVo, ValreVo, _DValreVoEvents_Event {
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     [return: MarshalAs(UnmanagedType.I2)]
     public virtual extern short GetInterviewIDs([MarshalAs(UnmanagedType.BStr)] string strToken, int lTaskID, DateTime StartTime, DateTime EndTime, short Status, [MarshalAs(UnmanagedType.Struct)] ref object pvntIDs, [MarshalAs(UnmanagedType.Struct)] ref object pvntStatuses);
+
+    /// <summary>
+    /// The add/remove pairs of _DValreVoEvents_Event. The runtime routes them to
+    /// _DValreVoEvents_EventProvider, which advises the server's connection point.
+    /// </summary>
+    public virtual extern void add_NewInterview(_DValreVoEvents_NewInterviewEventHandler NewInterviewDelegate);
+    public virtual extern void remove_NewInterview(_DValreVoEvents_NewInterviewEventHandler NewInterviewDelegate);
+    public virtual extern void add_QuestionChanged(_DValreVoEvents_QuestionChangedEventHandler QuestionChangedDelegate);
+    public virtual extern void remove_QuestionChanged(_DValreVoEvents_QuestionChangedEventHandler QuestionChangedDelegate);
+    public virtual extern void add_SurveyModified(_DValreVoEvents_SurveyModifiedEventHandler SurveyModifiedDelegate);
+    public virtual extern void remove_SurveyModified(_DValreVoEvents_SurveyModifiedEventHandler SurveyModifiedDelegate);
+    public virtual extern void add_NewInterview2(_DValreVoEvents_NewInterview2EventHandler NewInterview2Delegate);
+    public virtual extern void remove_NewInterview2(_DValreVoEvents_NewInterview2EventHandler NewInterview2Delegate);
 }
 }
