@@ -179,13 +179,13 @@ namespace CodingClient {
                 if (null == e.Error) {
                     // A transport success can still carry a service error code, so both are
                     // checked before using AgentIDs.
-                    if (AskiaFieldAPIError.eFieldOK == e.Result.eAskiaFieldAPIError) {
+                    if (SyvonixFieldAPIErrors.eNO_ERROR == e.Result.eSyvonixFieldAPIError) {
                         this.MakeRequestsForAgentsHistory(e.Result.AgentIDs.ToList());
                     }
                     else {
                         WaitControl.Stop();
                         WaitControl.Opacity = 0;
-                        TxtInfo.Text = Res.ErrorGetCodingAgents + System.Environment.NewLine + ((App)Application.Current).GetErrorMessage(e.Result.eAskiaFieldAPIError, e.Result.AskiaFaultInfo);
+                        TxtInfo.Text = Res.ErrorGetCodingAgents + System.Environment.NewLine + ((App)Application.Current).GetErrorMessage(e.Result.eSyvonixFieldAPIError, e.Result.SyvonixFaultInfo);
                         BtnOkay.Opacity = 1;
                         BtnOkay.Visibility = Visibility.Visible;
                         BtnOkay.Focus();
@@ -423,7 +423,7 @@ namespace CodingClient {
                 // change.
                 if ((long)e.UserState == _CurrentProject.ProjectID) {
                     if (null == e.Error) {
-                        if (AskiaFieldAPIError.eFieldOK == e.Result.eAskiaFieldAPIError) {
+                        if (SyvonixFieldAPIErrors.eNO_ERROR == e.Result.eSyvonixFieldAPIError) {
                             XMLToObjectWorkerTaskInfo<Command> taskInfo = new XMLToObjectWorkerTaskInfo<Command>();
                             taskInfo.XML = e.Result.XML;
                             taskInfo.Handle = finished;
@@ -476,7 +476,7 @@ namespace CodingClient {
                             BtnOkay.Opacity = 1;
                             BtnOkay.Visibility = Visibility.Visible;
                             BtnOkay.Click += new RoutedEventHandler(Click_Okay);
-                            TxtInfo.Text = Res.ErrorGetCodingCommands + System.Environment.NewLine + ((App)Application.Current).GetErrorMessage(e.Result.eAskiaFieldAPIError, e.Result.AskiaFaultInfo);
+                            TxtInfo.Text = Res.ErrorGetCodingCommands + System.Environment.NewLine + ((App)Application.Current).GetErrorMessage(e.Result.eSyvonixFieldAPIError, e.Result.SyvonixFaultInfo);
                             finished.Set();
                         }
                     }

@@ -100,7 +100,7 @@ namespace CodingClient
 			{
 				// An expired login or an unknown object is treated as already logged out, so the
 				// user still leaves instead of being offered a retry.
-				if (e.Result.eSyvonixFieldAPIError == SyvonixFieldAPIErrors.eAFERR_NO_ERROR//OK
+				if (e.Result.eSyvonixFieldAPIError == SyvonixFieldAPIErrors.eNO_ERROR//OK
 					|| SyvonixFieldAPIErrors.eERR_LOGIN_EXPIRED == e.Result.eSyvonixFieldAPIError
 					|| SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT == e.Result.eSyvonixFieldAPIError
 					)
