@@ -227,12 +227,12 @@ namespace CodingClient
                 case App.eViews.eCodingView:
                     m_CurrentProjectInfo.RemapTargetModalitiesIsEditableProperty(true);
                     (((Application.Current as App).GetPage(App.eViews.eCodingView)) as CodingView).PreSwitchFromCodeFrameView();
-                    NavigationHelper.Navigate(new FadeTransition(System.TimeSpan.FromSeconds(0.4)), App.eViews.eCodingView, App.eViews.eCodeFrameView);
+                    NavigationHelper.Navigate(new FadeTransition(System.TimeSpan.FromSeconds(0.4)), (int)App.eViews.eCodingView, (int)App.eViews.eCodeFrameView);
                     break;
                 case App.eViews.eGridCodingView:
                     m_CurrentProjectInfo.RemapTargetModalitiesIsEditableProperty(true);
                     (((Application.Current as App).GetPage(App.eViews.eGridCodingView)) as GridCodingView).PreSwitchFromCodeFrameView();
-                    NavigationHelper.Navigate(new FadeTransition(GlobalConstants.FADE_TRANSITION_TIME), App.eViews.eGridCodingView, App.eViews.eCodeFrameView);
+                    NavigationHelper.Navigate(new FadeTransition(GlobalConstants.FADE_TRANSITION_TIME), (int)App.eViews.eGridCodingView, (int)App.eViews.eCodeFrameView);
                     break;
                 default:
                     // Only the two coding views can open this screen. Any other origin is
@@ -278,7 +278,7 @@ namespace CodingClient
             if (0 < (Application.Current as App).CommandMgr.UndoCount(m_CurrentProject.ProjectID))
             {
                 MementoBase memento = null;
-                if ((Application.Current as App).CommandMgr.Undo(m_CurrentProject.ProjectID, out memento))
+                if ((Application.Current as App).CommandMgr.Undo(m_CurrentProject.ProjectID, ref memento))
                 {
                     RestoreState(memento, true);
                 }
@@ -329,7 +329,7 @@ namespace CodingClient
             if (0 < (Application.Current as App).CommandMgr.RedoCount(m_CurrentProject.ProjectID))
             {
                 MementoBase memento = null;
-                if ((Application.Current as App).CommandMgr.Redo(m_CurrentProject.ProjectID, out memento))
+                if ((Application.Current as App).CommandMgr.Redo(m_CurrentProject.ProjectID, ref memento))
                 {
                     RestoreState(memento, false);
                 }

@@ -376,7 +376,7 @@ namespace CodingClient {
                 && (Application.Current as App).CommandMgr.Execute(metaCommand, new MetaCodeInterviewsMemento(beforeList, afterList), true))
             {
                 projectState.RemapTargetModalitiesSelectedProperty(afterList);
-                projectState.RemapTargetModalitiesSelectedProperty(afterList);
+                projectState.RemapTargetModalitiesIsResponseSelectableProperty(afterList);
             }
         }
 
@@ -444,7 +444,7 @@ namespace CodingClient {
                 && (Application.Current as App).CommandMgr.Execute(metaCommand, new MetaCodeInterviewsMemento(beforeList, afterList), true))
             {
                 projectState.RemapTargetModalitiesSelectedProperty(afterList);
-                projectState.RemapTargetModalitiesSelectedProperty(afterList);
+                projectState.RemapTargetModalitiesIsResponseSelectableProperty(afterList);
             }
         }
 

@@ -1962,7 +1962,7 @@ namespace CodingClient
             if (0 < ((App)App.Current).CommandMgr.UndoCount(CodingSettings.Current.CurrentProjectID))
             {
                 MementoBase memento = null;
-                if (((App)App.Current).CommandMgr.Undo(CodingSettings.Current.CurrentProjectID, out memento))
+                if (((App)App.Current).CommandMgr.Undo(CodingSettings.Current.CurrentProjectID, ref memento))
                 {
                     RestoreState(memento, true);
                 }
@@ -1974,7 +1974,7 @@ namespace CodingClient
             if (0 < ((App)App.Current).CommandMgr.RedoCount(CodingSettings.Current.CurrentProjectID))
             {
                 MementoBase memento = null;
-                if (((App)App.Current).CommandMgr.Redo(CodingSettings.Current.CurrentProjectID, out memento))
+                if (((App)App.Current).CommandMgr.Redo(CodingSettings.Current.CurrentProjectID, ref memento))
                 {
                     RestoreState(memento, false);
                 }

@@ -401,7 +401,7 @@ namespace CodingClient {
             CodingView codingView = ((App)Application.Current).GetPage(App.eViews.eCodingView) as CodingView;
             codingView.PreSwitchFromCodingHistoryView();
 
-            NavigationHelper.Navigate(new FadeTransition(GlobalConstants.FADE_TRANSITION_TIME), App.eViews.eCodingView, App.eViews.eHistorySessionsView);
+            NavigationHelper.Navigate(new FadeTransition(GlobalConstants.FADE_TRANSITION_TIME), (int)App.eViews.eCodingView, (int)App.eViews.eHistorySessionsView);
         }
 
         private void GetCommandsForSelectedSessions() {

@@ -2,6 +2,7 @@ namespace CodingClient
 {
     using System;
     using System.Collections.ObjectModel;
+    using System.ComponentModel;
     using System.Linq;
 
     public class Interview : PropertyChangedBase

@@ -14,6 +14,10 @@ namespace CodingClient {
             base.AddCommand(command);
         }
 
+        public override XElement ToCommandXML() {
+            throw new System.NotSupportedException();
+        }
+
         public override XElement ToPersistentCommandXML() {
             var result = new XElement("MetaCommand");
             result.Add(

@@ -306,7 +306,7 @@ namespace CodingClient
 			}
 			catch (System.Security.SecurityException)
 			{
-				MessageBox.Show(Res.MsgNoClipboard, Res.MsgSorry, MessageBoxButton.OK);
+				MessageBox.Show(Res.MsgNoClipboard, Res.MsgSorry, MessageBoxButton.Ok);
 			}
 		}
 
