@@ -6,7 +6,7 @@ using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using System.Xml.Linq;
-using AskiaSLControls;
+using SyvonixSLControls;
 using CodingClient.PostCodingServiceRef;
 
 using System.Windows;

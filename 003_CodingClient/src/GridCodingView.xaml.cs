@@ -16,7 +16,7 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Shapes;
 using System.Windows.Threading;
-using Askia.SL.Controls;
+using SyvonixSLControls;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Data;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Input;
-using AskiaSLControls;
+using SyvonixSLControls;
 using CodingClient;
 using GalaSoft.MvvmLight.Command;
 
