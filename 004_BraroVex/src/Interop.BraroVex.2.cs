@@ -9,8 +9,8 @@ namespace BraroVex
     /// <summary>
     /// Late-bound dispatch interface: every call goes through IDispatch::Invoke by DispId, so the
     /// DispId values, not the method order or names, must match the server. Renumbering one sends
-    /// calls to a different server method. The numbering has gaps (2, 3, 20, 21, 24, 30, 38), so
-    /// these are not sequential slots.
+    /// calls to a different server method. The numbering has gaps (24, 30, 38), so these are not
+    /// sequential slots.
     /// </summary>
     [Guid("D2129C37-2781-4E6B-B74C-2E035E67DEC6")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
@@ -28,6 +28,17 @@ namespace BraroVex
         short GetAgentList([MarshalAs(UnmanagedType.Struct)] 
                 ref object varArrAgents);
         
+        /// <summary>
+        /// The connection settings are properties that the caller sets before the first call: the
+        /// field server's address and port, the factor applied to its time-outs, and the module
+        /// name the server requires.
+        /// </summary>
+        [DispId(2)]
+        string FieldIPAddress { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(3)]
+        int FieldPort { get; set; }
+
         /// <summary>
         /// The token written into pvarToken is the string every later call takes as strToken; it is
         /// passed back by value and is never changed by the interface itself.
@@ -179,6 +190,12 @@ namespace BraroVex
                 [MarshalAs(UnmanagedType.Struct)] 
                 ref object pvntCommands);
         
+        [DispId(20)]
+        int TimeOutFactor { get; set; }
+
+        [DispId(21)]
+        string FieldModule { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
         /// <summary>
         /// Msg is marshaled as an interface pointer of type Message, so it must be a COM object
         /// that implements it. varArrAgentIds travels inside a VARIANT, normally as a SAFEARRAY
@@ -590,6 +607,23 @@ namespace BraroVex
     [Guid("FEEC1928-2109-4DD7-9334-423A90FB1A67")]
     [CoClass(typeof(QuestionnaireClass))]
     public interface Questionnaire : IQuestionnaire
+    {
+    }
+
+    /// <summary>
+    /// One coding command of a batch for ExecuteBatchedCommands, created as CodingCommandClass.
+    /// </summary>
+    [ComImport]
+    [Guid("9E3A61D2-5C7B-4F0E-8A41-2B6D0C9F7E15")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
+    public interface ICodingCommand
+    {
+    }
+
+    [ComImport]
+    [Guid("9E3A61D2-5C7B-4F0E-8A41-2B6D0C9F7E15")]
+    [CoClass(typeof(CodingCommandClass))]
+    public interface CodingCommand : ICodingCommand
     {
     }
 

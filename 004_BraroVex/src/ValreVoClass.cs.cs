@@ -26,6 +26,15 @@ public class ValreVoClass : _DValreVo, ValreVo, _DValreVoEvents_Event {
     public virtual extern short GetAgentList([MarshalAs(UnmanagedType.Struct)] ref object varArrAgents);
     
     /// <summary>
+    /// The connection settings: set before the first call, read by the server on connecting.
+    /// </summary>
+    [DispId(2)]
+    public virtual extern string FieldIPAddress { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+
+    [DispId(3)]
+    public virtual extern int FieldPort { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+
+    /// <summary>
     /// On return pvarToken holds the session token that the other calls take as strToken. The token
     /// stays in use until LogOut is called.
     /// </summary>
@@ -119,6 +128,12 @@ public class ValreVoClass : _DValreVo, ValreVo, _DValreVoEvents_Event {
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     [return: MarshalAs(UnmanagedType.I2)]
     public virtual extern short GetCodingCommandsAsXML([MarshalAs(UnmanagedType.BStr)] string strToken, int lSessionID, [MarshalAs(UnmanagedType.Struct)] ref object pvntCommands);
+
+    [DispId(20)]
+    public virtual extern int TimeOutFactor { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+
+    [DispId(21)]
+    public virtual extern string FieldModule { [return: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [param: MarshalAs(UnmanagedType.BStr)] [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
 
     /// <summary>
     /// Msg goes across as a COM interface pointer, while the agent ids go across as a VARIANT,

@@ -10,7 +10,7 @@ namespace CodingService
     public class ClientCallBackInfo
     {
         //store client call back interface and client session id
-        public IPostCodingClient ClientCallbackChannel = null;
+        public IPostCodingServiceDuplexCallback ClientCallbackChannel = null;
         public string SessionID = String.Empty;
 
         //store client sublist information send by user

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Web;
-using Interop.AskiaFieldApi;
+using BraroVex;
 
 namespace CodingService
 {
@@ -24,20 +24,20 @@ namespace CodingService
             // message inherits them, so a handler that sets no error reports eNO_ERROR and an
             // empty fault text. Because members emit default values, the receiver gets whatever
             // was sent.
-            eAskiaFieldAPIError = eAskiaFieldAPIErrors.eNO_ERROR;
-            AskiaFaultInfo = String.Empty;
+            eSyvonixFieldAPIError = SyvonixFieldAPIErrors.eNO_ERROR;
+            SyvonixFaultInfo = String.Empty;
         }
 
         /// <summary>
         /// error [optional]
         /// </summary>
         [DataMember]
-        public eAskiaFieldAPIErrors eAskiaFieldAPIError { get; set; }
+        public SyvonixFieldAPIErrors eSyvonixFieldAPIError { get; set; }
         /// <summary>
         /// secondary error message [optional]
         /// </summary>
         [DataMember]
-        public string AskiaFaultInfo { get; set; }
+        public string SyvonixFaultInfo { get; set; }
     }
 
     /// <summary>
@@ -1063,17 +1063,17 @@ namespace CodingService
     public class Factory
     {
         /// <summary>
-        /// Create Askia Field API library
+        /// Create the field API library
         /// </summary>
         /// <returns></returns>
-        public static AskiaFieldApi GetBraroVex()
+        public static ValreVo GetBraroVex()
         {
             // get settings
             CodingService.Properties.Settings settings = new Properties.Settings();
 
             // Each call creates a new COM instance and never caches or shares it. The caller owns
             // it and its connection for as long as it is used.
-            AskiaFieldApi afApi = new AskiaFieldApiClass();
+            ValreVo afApi = new ValreVoClass();
             // Address, port and timeout factor come from application settings read fresh on every
             // call. They are not validated here, so a bad setting only shows up when the API
             // connects.

@@ -1,0 +1,273 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.ServiceModel;
+using System.Text;
+using System.Xml.Linq;
+using BraroVex;
+
+namespace CodingService
+{
+    /// <summary>
+    /// The coding service: every operation creates the field API, calls its member of the same
+    /// purpose and puts the member's status into the reply
+    /// </summary>
+    [ServiceBehavior(Namespace = "http://syvonix.com/webservices/", InstanceContextMode = InstanceContextMode.PerCall, ConcurrencyMode = ConcurrencyMode.Multiple)]
+    public class PostCodingService : IPostCodingService, IPostCodingServiceDuplex
+    {
+        #region Helpers
+
+        /// <summary>
+        /// Puts the field API's status into the reply, with a text when it is an error; true when
+        /// the call succeeded
+        /// </summary>
+        static bool Succeeded(StandardMessageOut reply, short status, string member)
+        {
+            reply.eSyvonixFieldAPIError = (SyvonixFieldAPIErrors)status;
+            if (reply.eSyvonixFieldAPIError == SyvonixFieldAPIErrors.eNO_ERROR)
+                return true;
+            reply.SyvonixFaultInfo = String.Format("{0} failed: {1}", member, reply.eSyvonixFieldAPIError);
+            return false;
+        }
+
+        /// <summary>
+        /// Reply of an operation that is not implemented yet
+        /// </summary>
+        static T NotImplementedYet<T>() where T : StandardMessageOut, new()
+        {
+            T reply = new T();
+            Succeeded(reply, (short)SyvonixFieldAPIErrors.eERR_NOT_IMPLEMENTED_YET, typeof(T).Name);
+            return reply;
+        }
+
+        static Stream ToStream(string text)
+        {
+            return new MemoryStream(Encoding.UTF8.GetBytes(text));
+        }
+
+        /// <summary>
+        /// The agents as the client reads them: Agent elements with agentID, FirstName, LastName
+        /// </summary>
+        static short GetAgentListXML(out string xml)
+        {
+            object agents = null;
+            short status = Factory.GetBraroVex().GetAgentList(ref agents);
+            XElement root = new XElement("Agents");
+            if (status == (short)SyvonixFieldAPIErrors.eNO_ERROR)
+            {
+                foreach (object[] agent in (object[])agents)
+                {
+                    root.Add(new XElement("Agent", new XAttribute("agentID", agent[0]),
+                        new XElement("FirstName", agent[2]),
+                        new XElement("LastName", agent[3])));
+                }
+            }
+            xml = root.ToString();
+            return status;
+        }
+
+        #endregion
+
+        #region Versions
+
+        public GetServiceVersionMsgOut GetServiceVersion(GetServiceVersionMsgIn message)
+        {
+            Version version = Assembly.GetExecutingAssembly().GetName().Version;
+            return new GetServiceVersionMsgOut { Major = version.Major, Minor = version.Minor, Build = version.Build, Revision = version.Revision };
+        }
+
+        public GetCCAVersionMsgOut GetCCAVersion(GetCCAVersionMsgIn message)
+        {
+            GetCCAVersionMsgOut reply = new GetCCAVersionMsgOut();
+            object fieldVersion = null;
+            if (Succeeded(reply, Factory.GetBraroVex().GetFieldVersionEx(ref fieldVersion), "GetFieldVersionEx"))
+            {
+                Version version = new Version((string)fieldVersion);
+                reply.Major = version.Major;
+                reply.Minor = version.Minor;
+                reply.Build = version.Build;
+                reply.Revision = version.Revision;
+            }
+            return reply;
+        }
+
+        #endregion
+
+        #region Sessions
+
+        public LoginMsgOut Login(LoginMsgIn message)
+        {
+            LoginMsgOut reply = new LoginMsgOut();
+            object token = null;
+            if (Succeeded(reply, Factory.GetBraroVex().LogIn((int)message.UserID, message.Password, ref token), "LogIn"))
+                reply.Token = (string)token;
+            return reply;
+        }
+
+        public LoginMsgOut LoginByName(LoginByNameMsgIn message)
+        {
+            LoginMsgOut reply = new LoginMsgOut();
+            object token = null;
+            if (Succeeded(reply, Factory.GetBraroVex().LogInByName(message.UserName, message.Password, ref token), "LogInByName"))
+                reply.Token = (string)token;
+            return reply;
+        }
+
+        public LogoutMsgOut Logout(LogoutMsgIn message)
+        {
+            LogoutMsgOut reply = new LogoutMsgOut();
+            Succeeded(reply, Factory.GetBraroVex().LogOut(message.Token), "LogOut");
+            return reply;
+        }
+
+        public void LogoutSimple(string token)
+        {
+            Factory.GetBraroVex().LogOut(token);
+        }
+
+        public void WebLogoutSimple(Stream input)
+        {
+            LogoutSimple(new StreamReader(input).ReadToEnd().Trim());
+        }
+
+        public KeepAliveMsgOut KeepAlive(KeepAliveMsgIn message)
+        {
+            KeepAliveMsgOut reply = new KeepAliveMsgOut();
+            Succeeded(reply, Factory.GetBraroVex().KeepAlive(message.Token), "KeepAlive");
+            return reply;
+        }
+
+        public GetSessionRemainingTimeMsgOut GetSessionRemainingTime(GetSessionRemainingTimeMsgIn message)
+        {
+            GetSessionRemainingTimeMsgOut reply = new GetSessionRemainingTimeMsgOut();
+            int seconds = 0;
+            if (Succeeded(reply, Factory.GetBraroVex().GetRemainingSessionTime(message.Token, ref seconds), "GetRemainingSessionTime"))
+                reply.SecondsRemaining = seconds;
+            return reply;
+        }
+
+        #endregion
+
+        #region Agents
+
+        public GetAgentListMsgOut GetAgentList(GetAgentListMsgIn message)
+        {
+            GetAgentListMsgOut reply = new GetAgentListMsgOut();
+            string xml;
+            if (Succeeded(reply, GetAgentListXML(out xml), "GetAgentList"))
+                reply.XML = xml;
+            return reply;
+        }
+
+        public Stream WebGetAgentList()
+        {
+            string xml;
+            GetAgentListXML(out xml);
+            return ToStream(xml);
+        }
+
+        public GetCodingAgentsMsgOut GetCodingAgents(GetCodingAgentsMsgIn message)
+        {
+            return NotImplementedYet<GetCodingAgentsMsgOut>();
+        }
+
+        #endregion
+
+        #region Projects, questions and interviews
+
+        public GetAgentCodingProjectsMsgOut GetAgentCodingProjects(GetAgentCodingProjectsMsgIn message)
+        {
+            return NotImplementedYet<GetAgentCodingProjectsMsgOut>();
+        }
+
+        public GetSurveyQuestionsMsgOut GetSurveyQuestions(GetSurveyQuestionsMsgIn message)
+        {
+            return NotImplementedYet<GetSurveyQuestionsMsgOut>();
+        }
+
+        public GetInterviewsMsgOut GetInterviews(GetInterviewsMsgIn message)
+        {
+            return NotImplementedYet<GetInterviewsMsgOut>();
+        }
+
+        public GetInterviewByIDMsgOut GetInterviewByID(GetInterviewByIDMsgIn message)
+        {
+            return NotImplementedYet<GetInterviewByIDMsgOut>();
+        }
+
+        public GetInterviewsByIDsMsgOut GetInterviewsByIDs(GetInterviewsByIDsMsgIn message)
+        {
+            return NotImplementedYet<GetInterviewsByIDsMsgOut>();
+        }
+
+        #endregion
+
+        #region Saving and history
+
+        public ExecuteCommandsMsgOut ExecuteCommands(ExecuteCommandsMsgIn message)
+        {
+            ExecuteCommandsMsgOut reply = NotImplementedYet<ExecuteCommandsMsgOut>();
+            reply.Success = false;
+            return reply;
+        }
+
+        public UpdateQuestionMsgOut UpdateQuestion(UpdateQuestionMsgIn message)
+        {
+            UpdateQuestionMsgOut reply = NotImplementedYet<UpdateQuestionMsgOut>();
+            reply.Success = false;
+            return reply;
+        }
+
+        public UpdateMultipleQuestionsMsgOut UpdateMultipleQuestions(UpdateMultipleQuestionsMsgIn message)
+        {
+            UpdateMultipleQuestionsMsgOut reply = NotImplementedYet<UpdateMultipleQuestionsMsgOut>();
+            reply.Success = false;
+            return reply;
+        }
+
+        public GetCodingSessionsMsgOut GetCodingSessions(GetCodingSessionsMsgIn message)
+        {
+            return NotImplementedYet<GetCodingSessionsMsgOut>();
+        }
+
+        public GetCodingCommandsMsgOut GetCodingCommands(GetCodingCommandsMsgIn message)
+        {
+            return NotImplementedYet<GetCodingCommandsMsgOut>();
+        }
+
+        public GetCodingCommandsMsgOut GetCodingCommandsFromSessions(GetCodingCommandsFromSessionsMsgIn message)
+        {
+            return NotImplementedYet<GetCodingCommandsMsgOut>();
+        }
+
+        #endregion
+
+        #region Question changes
+
+        public void SubscribeToQuestionChanges(SubscribeToQuestionChangesMsgIn message)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UnSubscribeToQuestionChanges(UnSubscribeToQuestionChangesMsgIn message)
+        {
+            throw new NotImplementedException();
+        }
+
+        public int GetListenersCount()
+        {
+            throw new NotImplementedException();
+        }
+
+        #endregion
+
+        #region Echo
+
+        public Stream EchoWithGet(string text)
+        {
+            return ToStream(text);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the field API's COM class BraroVex.CodingCommandClass (004), which can't be created
+// on Mono: a plain managed command object that the service fills and hands to the field server
+// stand-in.
+namespace BraroVex
+{
+    public class CodingCommandClass : CodingCommand
+    {
+    }
+}
