@@ -39,6 +39,43 @@ namespace BraroVex
             get { return Data.Element("Agents").Elements("Agent"); }
         }
 
+        public static XElement FindProject(int projectID)
+        {
+            return Data.Element("Projects").Elements("Project").FirstOrDefault(p => (int)p.Attribute("ID") == projectID);
+        }
+
+        public static XElement FindSurvey(int surveyID)
+        {
+            return Data.Element("Surveys").Elements("Survey").FirstOrDefault(s => (int)s.Attribute("ID") == surveyID);
+        }
+
+        public static XElement FindInterview(XElement survey, int interviewID)
+        {
+            return survey.Element("Interviews").Elements("Interview").FirstOrDefault(i => (int)i.Element("Header").Element("Id") == interviewID);
+        }
+
+        /// <summary>
+        /// The question as the API gives it: its modalities that were deleted left out
+        /// </summary>
+        public static XElement QuestionXML(XElement question)
+        {
+            XElement copy = new XElement(question);
+            copy.Descendants("Modality").Where(m => (int?)m.Attribute("Deleted") == 1).Remove();
+            return copy;
+        }
+
+        /// <summary>
+        /// The project's interviews: those of its survey that answer its source question, by ID
+        /// </summary>
+        public static IEnumerable<XElement> ProjectInterviews(XElement project)
+        {
+            string source = (string)project.Element("Context").Elements("Question").First(q => (string)q.Attribute("Role") == "Source").Attribute("ID");
+            return from interview in FindSurvey((int)project.Attribute("SurveyID")).Element("Interviews").Elements("Interview")
+                   where interview.Descendants("Answer").Any(a => (string)a.Attribute("QuestionId") == source)
+                   orderby (int)interview.Element("Header").Element("Id")
+                   select interview;
+        }
+
         /// <summary>
         /// Opens a session for the agent when the password is his
         /// </summary>

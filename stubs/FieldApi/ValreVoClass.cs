@@ -3,6 +3,7 @@
 // field server stand-in (FieldServer.cs). Members the service doesn't call answer
 // eERR_NOT_IMPLEMENTED_YET.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using CodingService;
@@ -81,18 +82,120 @@ namespace BraroVex
         }
         #endregion
 
+        #region Projects, questions and interviews
+        /// <summary>
+        /// The projects the session's agent codes, one array each (ID, survey ID, name,
+        /// description, status, coding start, the context's XML), and his role on each (project
+        /// ID, role)
+        /// </summary>
+        public short GetAgentCodingProjects(string strToken, ref object arrCodingProjects, ref object arrAgentRoles)
+        {
+            FieldSession session;
+            short status = FieldServer.GetSession(strToken, out session);
+            if (status != OK)
+                return status;
+            lock (FieldServer.Lock)
+            {
+                var coded = (from project in FieldServer.Data.Element("Projects").Elements("Project")
+                             from coder in project.Elements("Coder")
+                             where (int)coder.Attribute("AgentID") == session.AgentID
+                             select new { project, role = (int)coder.Attribute("Role") }).ToList();
+                arrCodingProjects = coded.Select(c => (object)new object[] { (int)c.project.Attribute("ID"), (int)c.project.Attribute("SurveyID"), (string)c.project.Attribute("Name"), (string)c.project.Attribute("Description"), (string)c.project.Attribute("Status"), (DateTime)c.project.Attribute("CodingStart"), c.project.Element("Context").ToString() }).ToArray();
+                arrAgentRoles = coded.Select(c => (object)new object[] { (int)c.project.Attribute("ID"), c.role }).ToArray();
+            }
+            return OK;
+        }
+
+        /// <summary>
+        /// The IDs of the agents who code the project
+        /// </summary>
+        public short GetCodingAgents(string strToken, int lProjectID, ref object pvntAgents)
+        {
+            FieldSession session;
+            short status = FieldServer.GetSession(strToken, out session);
+            if (status != OK)
+                return status;
+            XElement project = FieldServer.FindProject(lProjectID);
+            if (project == null)
+                return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT;
+            pvntAgents = project.Elements("Coder").Select(c => (int)c.Attribute("AgentID")).ToArray();
+            return OK;
+        }
+
+        /// <summary>
+        /// The survey's languages and questions; varArrQuestions, when it holds shortcuts, names
+        /// the questions wanted
+        /// </summary>
+        public short GetSurveyQuestionsAsXML(string strToken, int lSurveyID, ref object varArrQuestions, ref object strXML)
+        {
+            FieldSession session;
+            short status = FieldServer.GetSession(strToken, out session);
+            if (status != OK)
+                return status;
+            lock (FieldServer.Lock)
+            {
+                XElement survey = FieldServer.FindSurvey(lSurveyID);
+                if (survey == null)
+                    return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT;
+                string[] shortcuts = varArrQuestions as string[];
+                IEnumerable<XElement> questions = survey.Element("Questions").Elements("Question");
+                if (shortcuts != null && shortcuts.Length > 0)
+                    questions = survey.Element("Questions").Descendants("Question").Where(q => shortcuts.Contains((string)q.Attribute("Shortcut")));
+                strXML = new XElement("Survey", new XAttribute("ID", lSurveyID),
+                    new XElement(survey.Element("Languages")),
+                    new XElement("Questions", questions.Select(FieldServer.QuestionXML))).ToString();
+            }
+            return OK;
+        }
+
+        /// <summary>
+        /// The first lInterviews interviews of the project by ID (0 = all)
+        /// </summary>
+        public short GetCodingProjectInterviewsAsXML(string strToken, int lProjectID, int lInterviews, ref object strXML)
+        {
+            FieldSession session;
+            short status = FieldServer.GetSession(strToken, out session);
+            if (status != OK)
+                return status;
+            lock (FieldServer.Lock)
+            {
+                XElement project = FieldServer.FindProject(lProjectID);
+                if (project == null)
+                    return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT;
+                IEnumerable<XElement> interviews = FieldServer.ProjectInterviews(project);
+                if (lInterviews > 0)
+                    interviews = interviews.Take(lInterviews);
+                strXML = new XElement("Interviews", interviews).ToString();
+            }
+            return OK;
+        }
+
+        public short GetSurveyInterviewAsXML(string strToken, int lSurveyID, int lInterviewID, ref object strXML)
+        {
+            FieldSession session;
+            short status = FieldServer.GetSession(strToken, out session);
+            if (status != OK)
+                return status;
+            lock (FieldServer.Lock)
+            {
+                XElement survey = FieldServer.FindSurvey(lSurveyID);
+                XElement interview = survey == null ? null : FieldServer.FindInterview(survey, lInterviewID);
+                if (interview == null)
+                    return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT;
+                strXML = interview.ToString();
+            }
+            return OK;
+        }
+        #endregion
+
         #region Not called by the service
-        public short GetAgentCodingProjects(string strToken, ref object arrCodingProjects, ref object arrAgentRoles) { return NotImplemented; }
         public short GetCodingProjectInterviews(string strToken, int lProjectID, int lInterviews, ref object pvntInterviews) { return NotImplemented; }
         public short GetResponses(string strToken, int lProjectID, ref object pvntResponses) { return NotImplemented; }
         public short ExecuteCommand(int lCommand, object vntData) { return NotImplemented; }
         public short ExecuteBatchedCommands(string strToken, int lProjectID, ref object pvntCommands) { return NotImplemented; }
         public short GetSurveyQuestions(string strToken, int lSurveyID, ref object varArrQuestions, ref object Questionnaire) { return NotImplemented; }
-        public short GetSurveyQuestionsAsXML(string strToken, int lSurveyID, ref object varArrQuestions, ref object strXML) { return NotImplemented; }
-        public short GetCodingProjectInterviewsAsXML(string strToken, int lProjectID, int lInterviews, ref object strXML) { return NotImplemented; }
         public short UpdateSurveyQuestion(string strToken, int lSurveyID, object Question, ref object strResult) { return NotImplemented; }
         public short GetSurveyInterview(string strToken, int lSurveyID, int lInterviewID, ref object pvntInterview) { return NotImplemented; }
-        public short GetSurveyInterviewAsXML(string strToken, int lSurveyID, int lInterviewID, ref object strXML) { return NotImplemented; }
         public short GetCodingSessions(string strToken, int lAgentID, int lProjectID, object varStartDate, object varEndDate, ref object pvarSessions) { return NotImplemented; }
         public short GetCodingSessionsAsXML(string strToken, int lAgentID, int lProjectID, object varStartDate, object varEndDate, ref object pvarSessions) { return NotImplemented; }
         public short GetCodingCommands(string strToken, int lSessionID, ref object pvntCommands) { return NotImplemented; }
@@ -102,7 +205,6 @@ namespace BraroVex
         public short RegisterInterviewCompletion(string strToken, int lSurveyID, short isComplete, short nNotificationType) { return NotImplemented; }
         public short UnregisterInterviewCompletion(string strToken, int lSurveyID) { return NotImplemented; }
         public short CreateAgent(string strToken, object Agent) { return NotImplemented; }
-        public short GetCodingAgents(string strToken, int lProjectID, ref object pvntAgents) { return NotImplemented; }
         public short LockSubSurvey(string strToken, int lSurveyID, int lQuestionID, short nForce, ref object pvarXMLInfo) { return NotImplemented; }
         public short UnlockSubSurvey(string strToken, int lSurveyID, int lQuestionID) { return NotImplemented; }
         public short UpdateSurvey(string strToken, int lSurveyID, int lQuestionID, object Survey) { return NotImplemented; }

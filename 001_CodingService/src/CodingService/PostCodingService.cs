@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
 using System.Text;
@@ -168,36 +169,89 @@ namespace CodingService
 
         public GetCodingAgentsMsgOut GetCodingAgents(GetCodingAgentsMsgIn message)
         {
-            return NotImplementedYet<GetCodingAgentsMsgOut>();
+            GetCodingAgentsMsgOut reply = new GetCodingAgentsMsgOut();
+            object agents = null;
+            if (Succeeded(reply, Factory.GetBraroVex().GetCodingAgents(message.Token, (int)message.ProjectID, ref agents), "GetCodingAgents"))
+                reply.AgentIDs = ((int[])agents).Select(id => (long)id).ToArray();
+            return reply;
         }
 
         #endregion
 
         #region Projects, questions and interviews
 
+        /// <summary>
+        /// The agent's projects (Projects/Project) with their context, and his role on each
+        /// (Roles/Role), in one XML
+        /// </summary>
         public GetAgentCodingProjectsMsgOut GetAgentCodingProjects(GetAgentCodingProjectsMsgIn message)
         {
-            return NotImplementedYet<GetAgentCodingProjectsMsgOut>();
+            GetAgentCodingProjectsMsgOut reply = new GetAgentCodingProjectsMsgOut();
+            object projects = null;
+            object roles = null;
+            if (Succeeded(reply, Factory.GetBraroVex().GetAgentCodingProjects(message.Token, ref projects, ref roles), "GetAgentCodingProjects"))
+            {
+                reply.XML = new XElement("CodingProjects",
+                    new XElement("Projects", from object[] project in (object[])projects
+                                             let start = (DateTime)project[5]
+                                             select new XElement("Project", new XAttribute("projectID", project[0]),
+                                                 new XElement("SurveyID", project[1]),
+                                                 new XElement("Name", project[2]),
+                                                 new XElement("Description", project[3]),
+                                                 new XElement("Status", project[4]),
+                                                 new XElement("CodingStartDate", new XAttribute("year", start.Year), new XAttribute("month", start.Month), new XAttribute("day", start.Day)),
+                                                 XElement.Parse((string)project[6]))),
+                    new XElement("Roles", from object[] role in (object[])roles
+                                          select new XElement("Role", new XAttribute("projectID", role[0]), new XAttribute("role", role[1])))).ToString();
+            }
+            return reply;
         }
 
         public GetSurveyQuestionsMsgOut GetSurveyQuestions(GetSurveyQuestionsMsgIn message)
         {
-            return NotImplementedYet<GetSurveyQuestionsMsgOut>();
+            GetSurveyQuestionsMsgOut reply = new GetSurveyQuestionsMsgOut();
+            object shortcuts = message.Shortcuts;
+            object xml = null;
+            if (Succeeded(reply, Factory.GetBraroVex().GetSurveyQuestionsAsXML(message.Token, (int)message.SurveyID, ref shortcuts, ref xml), "GetSurveyQuestionsAsXML"))
+                reply.XML = (string)xml;
+            return reply;
         }
 
         public GetInterviewsMsgOut GetInterviews(GetInterviewsMsgIn message)
         {
-            return NotImplementedYet<GetInterviewsMsgOut>();
+            GetInterviewsMsgOut reply = new GetInterviewsMsgOut();
+            object xml = null;
+            if (Succeeded(reply, Factory.GetBraroVex().GetCodingProjectInterviewsAsXML(message.Token, (int)message.ProjectID, (int)message.InterviewCount, ref xml), "GetCodingProjectInterviewsAsXML"))
+                reply.XML = (string)xml;
+            return reply;
         }
 
         public GetInterviewByIDMsgOut GetInterviewByID(GetInterviewByIDMsgIn message)
         {
-            return NotImplementedYet<GetInterviewByIDMsgOut>();
+            GetInterviewByIDMsgOut reply = new GetInterviewByIDMsgOut();
+            object xml = null;
+            if (Succeeded(reply, Factory.GetBraroVex().GetSurveyInterviewAsXML(message.Token, (int)message.SurveyID, (int)message.InterviewID, ref xml), "GetSurveyInterviewAsXML"))
+                reply.XML = (string)xml;
+            return reply;
         }
 
+        /// <summary>
+        /// The interviews one by one, in one Interviews element; the first that fails fails all
+        /// </summary>
         public GetInterviewsByIDsMsgOut GetInterviewsByIDs(GetInterviewsByIDsMsgIn message)
         {
-            return NotImplementedYet<GetInterviewsByIDsMsgOut>();
+            GetInterviewsByIDsMsgOut reply = new GetInterviewsByIDsMsgOut();
+            ValreVo api = Factory.GetBraroVex();
+            XElement interviews = new XElement("Interviews");
+            foreach (long interviewID in message.InterviewIDs)
+            {
+                object xml = null;
+                if (!Succeeded(reply, api.GetSurveyInterviewAsXML(message.Token, (int)message.SurveyID, (int)interviewID, ref xml), "GetSurveyInterviewAsXML"))
+                    return reply;
+                interviews.Add(XElement.Parse((string)xml));
+            }
+            reply.XML = interviews.ToString();
+            return reply;
         }
 
         #endregion
