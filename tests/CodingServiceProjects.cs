@@ -60,6 +60,8 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "10 100 Brands recalled Open 2026-11-02 source 1001 target 1002 context 1003,1004,1005",
                                  "11 100 Store visits Open 2026-11-09 source 1007 target 1008 context 1004" }, projects.ToArray());
 
+            // Roles also names the agent, whom a login by name doesn't tell.
+            Assert.Equal(1, (int)xml.Descendants("Roles").First().Attribute("agentID"));
             var roles = xml.Descendants("Roles").First().Descendants("Role").Select(r => (long)r.Attribute("projectID") + "=" + (int)r.Attribute("role"));
             Assert.Equal(new[] { "10=0", "11=0" }, roles.ToArray());
 

@@ -86,7 +86,7 @@ namespace BraroVex
         /// <summary>
         /// The projects the session's agent codes, one array each (ID, survey ID, name,
         /// description, status, coding start, the context's XML), and his role on each (project
-        /// ID, role)
+        /// ID, role, agent ID)
         /// </summary>
         public short GetAgentCodingProjects(string strToken, ref object arrCodingProjects, ref object arrAgentRoles)
         {
@@ -101,7 +101,7 @@ namespace BraroVex
                              where (int)coder.Attribute("AgentID") == session.AgentID
                              select new { project, role = (int)coder.Attribute("Role") }).ToList();
                 arrCodingProjects = coded.Select(c => (object)new object[] { (int)c.project.Attribute("ID"), (int)c.project.Attribute("SurveyID"), (string)c.project.Attribute("Name"), (string)c.project.Attribute("Description"), (string)c.project.Attribute("Status"), (DateTime)c.project.Attribute("CodingStart"), c.project.Element("Context").ToString() }).ToArray();
-                arrAgentRoles = coded.Select(c => (object)new object[] { (int)c.project.Attribute("ID"), c.role }).ToArray();
+                arrAgentRoles = coded.Select(c => (object)new object[] { (int)c.project.Attribute("ID"), c.role, session.AgentID }).ToArray();
             }
             return OK;
         }

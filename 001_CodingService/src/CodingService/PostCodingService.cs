@@ -182,7 +182,7 @@ namespace CodingService
 
         /// <summary>
         /// The agent's projects (Projects/Project) with their context, and his role on each
-        /// (Roles/Role), in one XML
+        /// (Roles/Role), in one XML; Roles names the agent, whom a login by name doesn't tell
         /// </summary>
         public GetAgentCodingProjectsMsgOut GetAgentCodingProjects(GetAgentCodingProjectsMsgIn message)
         {
@@ -201,7 +201,8 @@ namespace CodingService
                                                  new XElement("Status", project[4]),
                                                  new XElement("CodingStartDate", new XAttribute("year", start.Year), new XAttribute("month", start.Month), new XAttribute("day", start.Day)),
                                                  XElement.Parse((string)project[6]))),
-                    new XElement("Roles", from object[] role in (object[])roles
+                    new XElement("Roles", ((object[])roles).Take(1).Select(role => new XAttribute("agentID", ((object[])role)[2])),
+                                          from object[] role in (object[])roles
                                           select new XElement("Role", new XAttribute("projectID", role[0]), new XAttribute("role", role[1])))).ToString();
             }
             return reply;
