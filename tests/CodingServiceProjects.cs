@@ -124,7 +124,7 @@ namespace Enterprise.Tests
             Assert.Equal(2, Parse(all, all.XML).Descendants("Interview").Count());
 
             GetInterviewByIDMsgOut one = service.Service.GetInterviewByID(new GetInterviewByIDMsgIn { Token = token, SurveyID = 100, InterviewID = 503 });
-            Assert.Contains("503:1001[]=none really", Answers(Parse(one, one.XML)));
+            Assert.Contains("503:1004[]=22", Answers(Parse(one, one.XML)));
 
             GetInterviewsByIDsMsgOut two = service.Service.GetInterviewsByIDs(new GetInterviewsByIDsMsgIn { Token = token, SurveyID = 100, InterviewIDs = new long[] { 504, 502 } });
             Assert.Equal(new[] { 504, 502 }, Parse(two, two.XML).Descendants("Interview").Select(i => (int)i.Element("Header").Element("Id")).ToArray());

@@ -618,6 +618,25 @@ namespace BraroVex
     [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     public interface ICodingCommand
     {
+        /// <summary>
+        /// The answer the command sets: interview, question and the loop keys joined by ';'
+        /// ("" outside a loop); the data type of the answer; the new data: the modality IDs
+        /// joined by ';' for a closed answer, the text for an open one.
+        /// </summary>
+        [DispId(1)]
+        int InterviewID { get; set; }
+
+        [DispId(2)]
+        int QuestionID { get; set; }
+
+        [DispId(3)]
+        string LoopID { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+
+        [DispId(4)]
+        short DataType { get; set; }
+
+        [DispId(5)]
+        string Data { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
     }
 
     [ComImport]

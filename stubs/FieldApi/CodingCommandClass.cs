@@ -5,5 +5,10 @@ namespace BraroVex
 {
     public class CodingCommandClass : CodingCommand
     {
+        public int InterviewID { get; set; }
+        public int QuestionID { get; set; }
+        public string LoopID { get; set; }
+        public short DataType { get; set; }
+        public string Data { get; set; }
     }
 }

@@ -3,6 +3,7 @@
 // number of API objects), loaded from FieldServer.xml beside the program; nothing is written back.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -12,7 +13,8 @@ namespace BraroVex
 {
     /// <summary>
     /// One login: its token, its agent and its time span. A login is also the agent's coding
-    /// session, which records the commands executed in it.
+    /// session, which records the commands executed in it (Command elements as the coding
+    /// history gives them, with their ProjectID).
     /// </summary>
     internal class FieldSession
     {
@@ -22,6 +24,15 @@ namespace BraroVex
         public DateTime Start;
         public DateTime End;
         public bool LoggedOut;
+        public List<XElement> Commands = new List<XElement>();
+
+        /// <summary>
+        /// Ended without a logout
+        /// </summary>
+        public bool TimedOut
+        {
+            get { return !LoggedOut && End <= DateTime.Now; }
+        }
     }
 
     /// <summary>
@@ -32,7 +43,31 @@ namespace BraroVex
         public static readonly object Lock = new object();
         public static readonly XElement Data = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FieldServer.xml")).Root;
         public static readonly TimeSpan SessionTimeout = TimeSpan.FromSeconds((int)Data.Attribute("SessionTimeout"));
-        public static readonly List<FieldSession> Sessions = new List<FieldSession>();
+        public static readonly List<FieldSession> Sessions = (from session in Data.Element("Sessions").Elements("Session")
+                                                              select new FieldSession
+                                                              {
+                                                                  ID = (long)session.Attribute("ID"),
+                                                                  AgentID = (int)session.Attribute("AgentID"),
+                                                                  Start = (DateTime)session.Attribute("Start"),
+                                                                  End = (DateTime)session.Attribute("End"),
+                                                                  LoggedOut = !(bool)session.Attribute("TimedOut"),
+                                                                  Commands = session.Elements("Command").ToList()
+                                                              }).ToList();
+
+        /// <summary>
+        /// Handlers of the QuestionChanged event, whatever API object they were added to: the
+        /// field server notifies every connected client
+        /// </summary>
+        public static readonly List<_DValreVoEvents_QuestionChangedEventHandler> QuestionChangedHandlers = new List<_DValreVoEvents_QuestionChangedEventHandler>();
+
+        /// <summary>
+        /// Dates of the coding history as the API gives them: UTC OLE Automation dates with '.'
+        /// decimals
+        /// </summary>
+        public static string ToOADate(DateTime time)
+        {
+            return time.ToUniversalTime().ToOADate().ToString(CultureInfo.InvariantCulture);
+        }
 
         public static IEnumerable<XElement> Agents
         {
@@ -52,6 +87,22 @@ namespace BraroVex
         public static XElement FindInterview(XElement survey, int interviewID)
         {
             return survey.Element("Interviews").Elements("Interview").FirstOrDefault(i => (int)i.Element("Header").Element("Id") == interviewID);
+        }
+
+        /// <summary>
+        /// The element that holds the answers at the loop keys ("" = the interview itself, "31;2"
+        /// = the Item 2 of a loop inside the Item 31 of another)
+        /// </summary>
+        public static XElement FindAnswers(XElement interview, string loopID)
+        {
+            XElement holder = interview;
+            foreach (string key in loopID.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                if (holder == null)
+                    break;
+                holder = holder.Elements("Loop").Elements("Item").FirstOrDefault(item => (string)(item.Attribute("modalityId") ?? item.Attribute("iteration")) == key);
+            }
+            return holder;
         }
 
         /// <summary>

@@ -188,18 +188,207 @@ namespace BraroVex
         }
         #endregion
 
+        #region Saving and history
+        /// <summary>
+        /// Sets the answers of a batch of CodingCommand objects and records each, with its data
+        /// before and after, in the session. Every command is checked before any is applied: the
+        /// batch is applied whole or not at all.
+        /// </summary>
+        public short ExecuteBatchedCommands(string strToken, int lProjectID, ref object pvntCommands)
+        {
+            FieldSession session;
+            short status = FieldServer.GetSession(strToken, out session);
+            if (status != OK)
+                return status;
+            lock (FieldServer.Lock)
+            {
+                XElement project = FieldServer.FindProject(lProjectID);
+                if (project == null)
+                    return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT;
+                XElement survey = FieldServer.FindSurvey((int)project.Attribute("SurveyID"));
+                object[] commands = (object[])pvntCommands;
+                XElement[] holders = new XElement[commands.Length];
+                for (int i = 0; i < commands.Length; i++)
+                {
+                    CodingCommand command = (CodingCommand)commands[i];
+                    XElement question = survey.Descendants("Question").FirstOrDefault(q => (int)q.Attribute("ID") == command.QuestionID);
+                    if (question == null)
+                        return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_QUESTION;
+                    XElement interview = FieldServer.FindInterview(survey, command.InterviewID);
+                    holders[i] = interview == null ? null : FieldServer.FindAnswers(interview, command.LoopID);
+                    if (holders[i] == null)
+                        return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT;
+                    if (question.Element("Modalities") != null)
+                    {
+                        IEnumerable<string> modalities = FieldServer.QuestionXML(question).Element("Modalities").Elements("Modality").Select(m => (string)m.Attribute("ID"));
+                        if (command.Data.Split(';').Any(id => id.Length > 0 && !modalities.Contains(id)))
+                            return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT;
+                    }
+                }
+
+                IEnumerable<XElement> done = FieldServer.Sessions.SelectMany(s => s.Commands);
+                long opID = done.Any() ? done.Max(c => (long)c.Attribute("OpID")) : 0;
+                long groupID = done.Any() ? done.Max(c => (long)c.Attribute("GroupID")) + 1 : 1;
+                for (int i = 0; i < commands.Length; i++)
+                {
+                    CodingCommand command = (CodingCommand)commands[i];
+                    XElement answer = holders[i].Elements("Answer").FirstOrDefault(a => (int)a.Attribute("QuestionId") == command.QuestionID);
+                    if (answer == null)
+                        holders[i].Add(answer = new XElement("Answer", new XAttribute("QuestionId", command.QuestionID)));
+                    string before = String.Join(";", answer.Elements("Value").Select(value => value.Value));
+                    bool closed = survey.Descendants("Question").First(q => (int)q.Attribute("ID") == command.QuestionID).Element("Modalities") != null;
+                    answer.ReplaceNodes((closed ? command.Data.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries) : new string[] { command.Data }.Where(text => text.Length > 0))
+                        .Select(value => new XElement("Value", value)));
+                    session.Commands.Add(new XElement("Command", new XAttribute("OpID", ++opID), new XAttribute("ProjectID", lProjectID),
+                        new XAttribute("IntID", command.InterviewID), new XAttribute("QuestionID", command.QuestionID),
+                        new XAttribute("Type", before.Length == 0 ? 1 : command.Data.Length == 0 ? 3 : 2),
+                        new XAttribute("LoopID", command.LoopID), new XAttribute("DataType", command.DataType),
+                        new XAttribute("SurveyID", (int)survey.Attribute("ID")), new XAttribute("GroupID", groupID),
+                        new XAttribute("Time", DateTime.Now), new XElement("Data", command.Data), new XElement("DataBefore", before)));
+                }
+            }
+            return OK;
+        }
+
+        /// <summary>
+        /// Updates a question from its XML (Question, as GetSurveyQuestionsAsXML gives it): max
+        /// responses, and each modality sent: one without ID or with a local (negative) ID is added
+        /// with a new ID, Deleted="1" marks one deleted, the others take the entry code, exclusive
+        /// flag and captions sent. strResult is the question as stored.
+        /// </summary>
+        public short UpdateSurveyQuestion(string strToken, int lSurveyID, object Question, ref object strResult)
+        {
+            FieldSession session;
+            short status = FieldServer.GetSession(strToken, out session);
+            if (status != OK)
+                return status;
+            XElement sent;
+            try
+            {
+                sent = XElement.Parse((string)Question);
+            }
+            catch (System.Xml.XmlException)
+            {
+                return (short)SyvonixFieldAPIErrors.eERR_INVALID_XML;
+            }
+            XElement stored;
+            lock (FieldServer.Lock)
+            {
+                XElement survey = FieldServer.FindSurvey(lSurveyID);
+                if (survey == null)
+                    return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT;
+                XElement question = survey.Element("Questions").Descendants("Question").FirstOrDefault(q => (string)q.Attribute("ID") == (string)sent.Attribute("ID"));
+                if (question == null)
+                    return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_QUESTION;
+
+                XElement updated = new XElement(question);
+                if (sent.Attribute("MaxResponse") != null)
+                    updated.SetAttributeValue("MaxResponse", (int)sent.Attribute("MaxResponse"));
+                int lastID = survey.Descendants("Modality").Max(m => (int)m.Attribute("ID"));
+                foreach (XElement modality in sent.Elements("Modalities").Elements("Modality"))
+                {
+                    int id = (int?)modality.Attribute("ID") ?? -1;
+                    XElement target;
+                    if (id < 0)
+                    {
+                        if (updated.Element("Modalities") == null)
+                            updated.Add(new XElement("Modalities"));
+                        updated.Element("Modalities").Add(target = new XElement("Modality", new XAttribute("ID", ++lastID)));
+                    }
+                    else if ((target = updated.Elements("Modalities").Elements("Modality").FirstOrDefault(m => (int)m.Attribute("ID") == id)) == null)
+                        return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT;
+                    foreach (string name in new string[] { "EC", "Exclusive", "Deleted" })
+                    {
+                        if (modality.Attribute(name) != null)
+                            target.SetAttributeValue(name, modality.Attribute(name).Value);
+                    }
+                    if (modality.Element("ShortCaption") != null)
+                    {
+                        target.Elements("ShortCaption").Remove();
+                        target.Add(new XElement(modality.Element("ShortCaption")));
+                    }
+                }
+                question.ReplaceWith(updated);
+                stored = FieldServer.QuestionXML(updated);
+            }
+            strResult = stored.ToString();
+
+            object questionXML = strResult;
+            foreach (_DValreVoEvents_QuestionChangedEventHandler handler in FieldServer.QuestionChangedHandlers.ToArray())
+                handler(strToken, lSurveyID, (int)stored.Attribute("ID"), 0, ref questionXML);
+            return OK;
+        }
+
+        /// <summary>
+        /// The agent's sessions that coded the project and overlap the dates: Session elements
+        /// with ID, AgentID, Start, End and TimedOut
+        /// </summary>
+        public short GetCodingSessionsAsXML(string strToken, int lAgentID, int lProjectID, object varStartDate, object varEndDate, ref object pvarSessions)
+        {
+            FieldSession session;
+            short status = FieldServer.GetSession(strToken, out session);
+            if (status != OK)
+                return status;
+            if (FieldServer.FindProject(lProjectID) == null)
+                return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT;
+            lock (FieldServer.Lock)
+            {
+                pvarSessions = new XElement("Sessions",
+                    from coding in FieldServer.Sessions
+                    where coding.AgentID == lAgentID && coding.Start <= (DateTime)varEndDate && coding.End >= (DateTime)varStartDate
+                        && coding.Commands.Any(c => (int)c.Attribute("ProjectID") == lProjectID)
+                    select new XElement("Session", new XAttribute("ID", coding.ID), new XAttribute("AgentID", coding.AgentID),
+                        new XAttribute("Start", FieldServer.ToOADate(coding.Start)), new XAttribute("End", FieldServer.ToOADate(coding.End)),
+                        new XAttribute("TimedOut", coding.TimedOut))).ToString();
+            }
+            return OK;
+        }
+
+        /// <summary>
+        /// The session's commands: a Session element with the Command elements
+        /// </summary>
+        public short GetCodingCommandsAsXML(string strToken, int lSessionID, ref object pvntCommands)
+        {
+            FieldSession session;
+            short status = FieldServer.GetSession(strToken, out session);
+            if (status != OK)
+                return status;
+            lock (FieldServer.Lock)
+            {
+                FieldSession coding = FieldServer.Sessions.FirstOrDefault(s => s.ID == lSessionID);
+                if (coding == null)
+                    return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT;
+                XElement xml = new XElement("Session", new XAttribute("ID", coding.ID), coding.Commands);
+                foreach (XElement command in xml.Elements("Command"))
+                    command.SetAttributeValue("Time", FieldServer.ToOADate((DateTime)command.Attribute("Time")));
+                pvntCommands = xml.ToString();
+            }
+            return OK;
+        }
+        #endregion
+
+        #region Events
+        public void add_QuestionChanged(_DValreVoEvents_QuestionChangedEventHandler QuestionChangedDelegate)
+        {
+            lock (FieldServer.Lock)
+                FieldServer.QuestionChangedHandlers.Add(QuestionChangedDelegate);
+        }
+
+        public void remove_QuestionChanged(_DValreVoEvents_QuestionChangedEventHandler QuestionChangedDelegate)
+        {
+            lock (FieldServer.Lock)
+                FieldServer.QuestionChangedHandlers.Remove(QuestionChangedDelegate);
+        }
+        #endregion
+
         #region Not called by the service
         public short GetCodingProjectInterviews(string strToken, int lProjectID, int lInterviews, ref object pvntInterviews) { return NotImplemented; }
         public short GetResponses(string strToken, int lProjectID, ref object pvntResponses) { return NotImplemented; }
         public short ExecuteCommand(int lCommand, object vntData) { return NotImplemented; }
-        public short ExecuteBatchedCommands(string strToken, int lProjectID, ref object pvntCommands) { return NotImplemented; }
         public short GetSurveyQuestions(string strToken, int lSurveyID, ref object varArrQuestions, ref object Questionnaire) { return NotImplemented; }
-        public short UpdateSurveyQuestion(string strToken, int lSurveyID, object Question, ref object strResult) { return NotImplemented; }
         public short GetSurveyInterview(string strToken, int lSurveyID, int lInterviewID, ref object pvntInterview) { return NotImplemented; }
         public short GetCodingSessions(string strToken, int lAgentID, int lProjectID, object varStartDate, object varEndDate, ref object pvarSessions) { return NotImplemented; }
-        public short GetCodingSessionsAsXML(string strToken, int lAgentID, int lProjectID, object varStartDate, object varEndDate, ref object pvarSessions) { return NotImplemented; }
         public short GetCodingCommands(string strToken, int lSessionID, ref object pvntCommands) { return NotImplemented; }
-        public short GetCodingCommandsAsXML(string strToken, int lSessionID, ref object pvntCommands) { return NotImplemented; }
         public short SendMessageToAgents(string strToken, Message Msg, object varArrAgentIds) { return NotImplemented; }
         public short GetSurveys(string strToken, ref object pvntArrSurveys) { return NotImplemented; }
         public short RegisterInterviewCompletion(string strToken, int lSurveyID, short isComplete, short nNotificationType) { return NotImplemented; }
@@ -223,8 +412,6 @@ namespace BraroVex
 
         public void add_NewInterview(_DValreVoEvents_NewInterviewEventHandler NewInterviewDelegate) { throw new NotSupportedException(); }
         public void remove_NewInterview(_DValreVoEvents_NewInterviewEventHandler NewInterviewDelegate) { throw new NotSupportedException(); }
-        public void add_QuestionChanged(_DValreVoEvents_QuestionChangedEventHandler QuestionChangedDelegate) { throw new NotSupportedException(); }
-        public void remove_QuestionChanged(_DValreVoEvents_QuestionChangedEventHandler QuestionChangedDelegate) { throw new NotSupportedException(); }
         public void add_SurveyModified(_DValreVoEvents_SurveyModifiedEventHandler SurveyModifiedDelegate) { throw new NotSupportedException(); }
         public void remove_SurveyModified(_DValreVoEvents_SurveyModifiedEventHandler SurveyModifiedDelegate) { throw new NotSupportedException(); }
         public void add_NewInterview2(_DValreVoEvents_NewInterview2EventHandler NewInterview2Delegate) { throw new NotSupportedException(); }

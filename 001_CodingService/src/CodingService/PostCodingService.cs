@@ -31,16 +31,6 @@ namespace CodingService
             return false;
         }
 
-        /// <summary>
-        /// Reply of an operation that is not implemented yet
-        /// </summary>
-        static T NotImplementedYet<T>() where T : StandardMessageOut, new()
-        {
-            T reply = new T();
-            Succeeded(reply, (short)SyvonixFieldAPIErrors.eERR_NOT_IMPLEMENTED_YET, typeof(T).Name);
-            return reply;
-        }
-
         static Stream ToStream(string text)
         {
             return new MemoryStream(Encoding.UTF8.GetBytes(text));
@@ -259,40 +249,119 @@ namespace CodingService
 
         #region Saving and history
 
+        /// <summary>
+        /// One CodingCommand per Command of the client's Commands XML (CommandManager's
+        /// GetDMLCommandXML): a closed answer's ModalityIDs or an open answer's Value
+        /// </summary>
+        static CodingCommand ToCodingCommand(XElement command)
+        {
+            CodingCommand coding = Factory.CreateCodingCommand();
+            coding.InterviewID = (int)command.Element("InterviewID");
+            coding.QuestionID = (int)command.Element("QuestionID");
+            coding.LoopID = String.Join(";", command.Element("Keys").Elements("Key").Select(key => (long)key));
+            coding.DataType = (short)command.Element("DataType");
+            coding.Data = command.Element("Modalities") != null
+                ? String.Join(";", command.Element("Modalities").Elements("ModalityID").Select(id => (long)id))
+                : command.Element("Value").Value;
+            return coding;
+        }
+
         public ExecuteCommandsMsgOut ExecuteCommands(ExecuteCommandsMsgIn message)
         {
-            ExecuteCommandsMsgOut reply = NotImplementedYet<ExecuteCommandsMsgOut>();
-            reply.Success = false;
+            ExecuteCommandsMsgOut reply = new ExecuteCommandsMsgOut();
+            object commands;
+            try
+            {
+                commands = XElement.Parse(message.CommandsXML).Elements("Command").Select(command => (object)ToCodingCommand(command)).ToArray();
+            }
+            catch (Exception ex)
+            {
+                reply.Success = Succeeded(reply, (short)SyvonixFieldAPIErrors.eERR_INVALID_XML, "ExecuteCommands");
+                reply.SyvonixFaultInfo += ": " + ex.Message;
+                return reply;
+            }
+            reply.Success = Succeeded(reply, Factory.GetBraroVex().ExecuteBatchedCommands(message.Token, (int)message.ProjectID, ref commands), "ExecuteBatchedCommands");
             return reply;
         }
 
         public UpdateQuestionMsgOut UpdateQuestion(UpdateQuestionMsgIn message)
         {
-            UpdateQuestionMsgOut reply = NotImplementedYet<UpdateQuestionMsgOut>();
-            reply.Success = false;
+            UpdateQuestionMsgOut reply = new UpdateQuestionMsgOut();
+            object stored = null;
+            reply.Success = Succeeded(reply, Factory.GetBraroVex().UpdateSurveyQuestion(message.Token, (int)message.SurveyID, message.QuestionXML, ref stored), "UpdateSurveyQuestion");
+            if (reply.Success)
+                reply.QuestionXML = (string)stored;
             return reply;
         }
 
+        /// <summary>
+        /// Each Question of the Questions XML in turn; the first that fails stops the update and
+        /// gives its index
+        /// </summary>
         public UpdateMultipleQuestionsMsgOut UpdateMultipleQuestions(UpdateMultipleQuestionsMsgIn message)
         {
-            UpdateMultipleQuestionsMsgOut reply = NotImplementedYet<UpdateMultipleQuestionsMsgOut>();
-            reply.Success = false;
+            UpdateMultipleQuestionsMsgOut reply = new UpdateMultipleQuestionsMsgOut();
+            XElement questions;
+            try
+            {
+                questions = XElement.Parse(message.QuestionsXML);
+            }
+            catch (System.Xml.XmlException ex)
+            {
+                reply.Success = Succeeded(reply, (short)SyvonixFieldAPIErrors.eERR_INVALID_XML, "UpdateMultipleQuestions");
+                reply.SyvonixFaultInfo += ": " + ex.Message;
+                return reply;
+            }
+            ValreVo api = Factory.GetBraroVex();
+            XElement stored = new XElement("Questions");
+            int index = 0;
+            foreach (XElement question in questions.Elements("Question"))
+            {
+                object result = null;
+                if (!Succeeded(reply, api.UpdateSurveyQuestion(message.Token, (int)message.SurveyID, question.ToString(), ref result), "UpdateSurveyQuestion"))
+                {
+                    reply.Success = false;
+                    reply.FailedOnIndex = index;
+                    break;
+                }
+                stored.Add(XElement.Parse((string)result));
+                index++;
+            }
+            reply.QuestionsXML = stored.ToString();
             return reply;
         }
 
         public GetCodingSessionsMsgOut GetCodingSessions(GetCodingSessionsMsgIn message)
         {
-            return NotImplementedYet<GetCodingSessionsMsgOut>();
+            GetCodingSessionsMsgOut reply = new GetCodingSessionsMsgOut();
+            object xml = null;
+            if (Succeeded(reply, Factory.GetBraroVex().GetCodingSessionsAsXML(message.Token, (int)message.AgentID, (int)message.ProjectID, message.StartDate, message.EndDate, ref xml), "GetCodingSessionsAsXML"))
+                reply.XML = (string)xml;
+            return reply;
         }
 
         public GetCodingCommandsMsgOut GetCodingCommands(GetCodingCommandsMsgIn message)
         {
-            return NotImplementedYet<GetCodingCommandsMsgOut>();
+            return GetCodingCommandsFromSessions(new GetCodingCommandsFromSessionsMsgIn { Token = message.Token, SessionIDs = new long[] { message.SessionID } });
         }
 
+        /// <summary>
+        /// The sessions' commands, one Session element each, in one Sessions element
+        /// </summary>
         public GetCodingCommandsMsgOut GetCodingCommandsFromSessions(GetCodingCommandsFromSessionsMsgIn message)
         {
-            return NotImplementedYet<GetCodingCommandsMsgOut>();
+            GetCodingCommandsMsgOut reply = new GetCodingCommandsMsgOut();
+            ValreVo api = Factory.GetBraroVex();
+            XElement sessions = new XElement("Sessions");
+            foreach (long sessionID in message.SessionIDs)
+            {
+                object xml = null;
+                if (!Succeeded(reply, api.GetCodingCommandsAsXML(message.Token, (int)sessionID, ref xml), "GetCodingCommandsAsXML"))
+                    return reply;
+                sessions.Add(XElement.Parse((string)xml));
+            }
+            reply.XML = sessions.ToString();
+            return reply;
         }
 
         #endregion
