@@ -63,6 +63,7 @@ namespace CodingClient
         public GridCodingView()
         {
             InitializeComponent();
+            mouseAssist = new MouseAssist(this);
 
             LayoutElements();
 
