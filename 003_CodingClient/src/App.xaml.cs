@@ -1,10 +1,15 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
+using System.Text;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using System.Windows.Threading;
+using System.Xml;
 using System.Xml.Linq;
 using CodingClient.PostCodingServiceRef;
 using CodingClient.Resources;
@@ -42,6 +47,19 @@ namespace CodingClient
         private ObservableCollection<Project> _Projects = new ObservableCollection<Project>();
         private List<ProjectStateInfo> _ProjectInfo = new List<ProjectStateInfo>();
         private List<Agent> _Agents = new List<Agent>();
+
+        /// <summary>
+        /// Saving: the projects whose automatic saving waits while their code frame is edited, the
+        /// projects still to save in the current run and the save under way, the callers waiting
+        /// for the current run and for the next one, and the current run's failures.
+        /// </summary>
+        private readonly List<long> _SuspendedProjects = new List<long>();
+        private readonly Queue<long> _SaveQueue = new Queue<long>();
+        private ThreadedSaveDMLArgs _CurrentSave;
+        private List<Action<bool, string>> _SaveRunCallbacks;
+        private List<Action<bool, string>> _SaveCallbacks = new List<Action<bool, string>>();
+        private StringBuilder _SaveRunErrors;
+        private DispatcherTimer _AutoSaveTimer;
         #endregion
 
         #region Views
@@ -426,8 +444,20 @@ namespace CodingClient
             ShowProject(info.Project);
         }
 
+        /// <summary>
+        /// Shows the coding view; from the first project opened on, the work is saved every
+        /// AUTO_SAVE_INTERVAL.
+        /// </summary>
         private void ShowProject(Project project)
         {
+            if (null == _AutoSaveTimer)
+            {
+                _AutoSaveTimer = new DispatcherTimer();
+                _AutoSaveTimer.Interval = GlobalConstants.AUTO_SAVE_INTERVAL;
+                _AutoSaveTimer.Tick += AutoSaveTimer_Tick;
+                _AutoSaveTimer.Start();
+            }
+
             NavigateTo(eViews.eCodingView);
         }
 
@@ -491,6 +521,593 @@ namespace CodingClient
                 }
             }
             return step;
+        }
+        #endregion
+
+        #region Coding
+        /// <summary>
+        /// Codes (isSelected) or clears the category on the coding view's current answer, the open
+        /// answer of the project's state that is the current item.
+        /// </summary>
+        public void HandleResponseClick(TargetModality modality, bool isSelected)
+        {
+            Project project = GetProject(CodingSettings.Current.CurrentProjectID);
+            ProjectStateInfo projectInfo = GetProjectStateInfo(project.ProjectID);
+            OpenAnswer openAnswer = projectInfo.OpenAnswers.FirstOrDefault(answer => answer.IsCurrentItem);
+            if (null == openAnswer)
+            {
+                return;
+            }
+
+            Answer codedAnswer = StaticUtilities.FindTargetAnswer(openAnswer.Interview, project.TargetQuestionID, openAnswer);
+            CodeMementoEx memento = new CodeMementoEx(openAnswer.Interview.InterviewID, projectInfo.OpenAnswers.IndexOf(openAnswer),
+                null == codedAnswer ? null : codedAnswer.Clone(), null);
+            SingleCodeCommand command = new SingleCodeCommand(project.ProjectID, project.SurveyID, openAnswer.Interview,
+                project.TargetQuestionID, openAnswer, modality, isSelected);
+            if (CommandMgr.Execute(command, memento, true))
+            {
+                // The command finds or makes the coded answer as it runs.
+                memento.NewAnswer = command._answer;
+                projectInfo.RemapTargetModalitiesSelectedProperty(openAnswer);
+                projectInfo.RemapTargetModalitiesIsResponseSelectableProperty(openAnswer);
+            }
+        }
+
+        /// <summary>
+        /// Codes (newValue true) or clears the category on every selected answer pair, as one
+        /// command that undoes as one step.
+        /// </summary>
+        public void HandleMultipleResponseClick(TargetModality modality, IList answers, bool? newValue)
+        {
+            if (!newValue.HasValue)
+            {
+                return;
+            }
+
+            Project project = GetProject(CodingSettings.Current.CurrentProjectID);
+            ProjectStateInfo projectInfo = GetProjectStateInfo(project.ProjectID);
+            string modalityID = modality.ModalityID.ToString();
+
+            List<Answer> oldAnswers = new List<Answer>();
+            List<Answer> newAnswers = new List<Answer>();
+            MetaCodeInterviewsCmd command = new MetaCodeInterviewsCmd(project.ProjectID, project.SurveyID);
+            foreach (CodingAnswerPair pair in answers)
+            {
+                oldAnswers.Add(pair.ClosedAnswer.Clone());
+                newAnswers.Add(pair.ClosedAnswer);
+                // Only the answers the click changes get a command: setting a code an answer has,
+                // or clearing one it lacks, fails and would undo the whole group.
+                if (newValue.Value != pair.ClosedAnswer.Values.Contains(modalityID))
+                {
+                    command.AddCommand(new SingleCodeCommand(project.ProjectID, project.SurveyID, pair.OpenAnswer.Interview,
+                        project.TargetQuestionID, new OpenAnswer(pair.OpenAnswer), modality, newValue.Value));
+                }
+            }
+
+            if (0 < command.Commands.Count && CommandMgr.Execute(command, new MetaCodeInterviewsMemento(oldAnswers, newAnswers), true))
+            {
+                projectInfo.RemapTargetModalitiesSelectedProperty(newAnswers);
+                projectInfo.RemapTargetModalitiesIsResponseSelectableProperty(newAnswers);
+            }
+        }
+
+        /// <summary>
+        /// True when a click of the category on the selected answers is refused: nothing is
+        /// selected, the code frame has unsaved changes, an exclusive category that every answer
+        /// has (it cannot be toggled off), or a code that would take an answer past the question's
+        /// maximum number of responses. An exclusive code replaces the others, a normal one the
+        /// exclusive ones.
+        /// </summary>
+        public bool AreWeIgnoring(List<Answer> closedAnswers, TargetModality modality, out IgnoredClickReason reason)
+        {
+            Project project = GetProject(CodingSettings.Current.CurrentProjectID);
+            ProjectStateInfo projectInfo = GetProjectStateInfo(project.ProjectID);
+            string modalityID = modality.ModalityID.ToString();
+
+            reason = IgnoredClickReason.UNSPECIFIED;
+            if (0 == closedAnswers.Count)
+            {
+                reason = IgnoredClickReason.BAD_SELECTION;
+            }
+            else if (CommandMgr.HasUnsavedDDLCommand(project.ProjectID))
+            {
+                reason = IgnoredClickReason.UNSAVED_DDL;
+            }
+            else if (modality.IsExclusive && true == modality.Selected)
+            {
+                reason = IgnoredClickReason.ALREADY_SELECTED;
+            }
+            else if (false == modality.Selected && closedAnswers.Any(answer => !answer.Values.Contains(modalityID)
+                && project.TargetQuestion.MaxResponseCount < GetResponseCountWith(projectInfo, answer, modality)))
+            {
+                reason = IgnoredClickReason.MAX_RESPONSES;
+            }
+
+            return IgnoredClickReason.UNSPECIFIED != reason;
+        }
+
+        /// <summary>
+        /// The answer's number of responses once it has the category: an exclusive category
+        /// replaces them all, a normal one the exclusive ones.
+        /// </summary>
+        private static int GetResponseCountWith(ProjectStateInfo projectInfo, Answer answer, TargetModality modality)
+        {
+            if (modality.IsExclusive)
+            {
+                return 1;
+            }
+            return 1 + answer.Values.Count(value => projectInfo.TargetModalities.Any(coding => !coding.IsExclusive && coding.ModalityID.ToString() == value));
+        }
+
+        public void HandleResponseShortCaptionChange(TargetModality modality, string newCaption)
+        {
+            Project project = GetProject(CodingSettings.Current.CurrentProjectID);
+            ChangeModalityCaptionCommand command = new ChangeModalityCaptionCommand(project.ProjectID, project.SurveyID, modality.Modality,
+                modality.GetLocalisedCaption(project.CurrentLanguageID), newCaption);
+            CommandMgr.Execute(command, CreateModalityMemento(modality), true);
+        }
+
+        /// <summary>
+        /// entryCode comes upper-cased from the code frame.
+        /// </summary>
+        public void HandleEntryCodeChange(TargetModality modality, string entryCode)
+        {
+            Project project = GetProject(CodingSettings.Current.CurrentProjectID);
+            ChangeModalityEntryCodeCommand command = new ChangeModalityEntryCodeCommand(project.ProjectID, project.SurveyID, modality.Modality,
+                modality.EntryCode, entryCode);
+            CommandMgr.Execute(command, CreateModalityMemento(modality), true);
+        }
+
+        public void HandleIsExclusiveChange(TargetModality modality, bool isExclusive)
+        {
+            Project project = GetProject(CodingSettings.Current.CurrentProjectID);
+            ChangeModalityIsExclusive command = new ChangeModalityIsExclusive(project.ProjectID, project.SurveyID, modality.Modality, isExclusive);
+            CommandMgr.Execute(command, CreateModalityMemento(modality), true);
+        }
+
+        /// <summary>
+        /// The code frame reselects the category from the memento after an undo or redo.
+        /// </summary>
+        private ModalityMemento CreateModalityMemento(TargetModality modality)
+        {
+            ProjectStateInfo projectInfo = GetProjectStateInfo(CodingSettings.Current.CurrentProjectID);
+            return new ModalityMemento(-1, -1, projectInfo.TargetModalities.IndexOf(modality), modality.ModalityID);
+        }
+
+        /// <summary>
+        /// The open text of an answer, edited in the coding view.
+        /// </summary>
+        public void HandleResponseAnswerValueChange(Answer answer, string newText)
+        {
+            CommandMgr.Execute(new ChangeOpenAnswerCommand(CodingSettings.Current.CurrentProjectID, CodingSettings.Current.CurrentSurveyID,
+                answer.Interview, answer, newText), new ChangeOpenAnswerMemento(), true);
+        }
+
+        /// <summary>
+        /// Signals that there is nothing to undo or redo. Silverlight has no system beep, so the
+        /// pages dim for a moment; callable from any thread.
+        /// </summary>
+        public void GlobalBeepTS()
+        {
+            _Root.Dispatcher.BeginInvoke(delegate
+            {
+                DoubleAnimation dim = new DoubleAnimation();
+                dim.To = 0.5;
+                dim.Duration = new Duration(TimeSpan.FromMilliseconds(80));
+                dim.AutoReverse = true;
+                Storyboard.SetTarget(dim, _Root);
+                Storyboard.SetTargetProperty(dim, new PropertyPath("Opacity"));
+
+                Storyboard beep = new Storyboard();
+                beep.Children.Add(dim);
+                beep.Begin();
+            });
+        }
+        #endregion
+
+        #region Saving
+        /// <summary>
+        /// The project's saves queued or under way.
+        /// </summary>
+        public int PendingSaveCount(long projectID)
+        {
+            return _SaveQueue.Count(id => id == projectID) + ((null != _CurrentSave && projectID == _CurrentSave.ProjectID) ? 1 : 0);
+        }
+
+        /// <summary>
+        /// Holds the automatic saving of the project while its code frame is edited.
+        /// </summary>
+        public void SuspendSavingForProject(long projectID)
+        {
+            if (!_SuspendedProjects.Contains(projectID))
+            {
+                _SuspendedProjects.Add(projectID);
+            }
+        }
+
+        /// <summary>
+        /// Saves what was held at once, so that the code frame's changes reach the service before
+        /// coding goes on.
+        /// </summary>
+        public void ResumeSavingForProject(long projectID)
+        {
+            _SuspendedProjects.Remove(projectID);
+            AutoSave();
+        }
+
+        /// <summary>
+        /// Saves the work of every project, including those whose automatic saving is held, and
+        /// calls back with the result and the failures' text. A call during a run waits for a run
+        /// of its own after it.
+        /// </summary>
+        public void SaveAllWithCallback(Action<bool, string> callback)
+        {
+            _SaveCallbacks.Add(callback);
+            if (null == _SaveRunCallbacks)
+            {
+                StartSaveRun(true);
+            }
+        }
+
+        private void AutoSaveTimer_Tick(object sender, EventArgs e)
+        {
+            AutoSave();
+        }
+
+        private void AutoSave()
+        {
+            if (null == _SaveRunCallbacks)
+            {
+                StartSaveRun(false);
+            }
+        }
+
+        /// <summary>
+        /// Saves the projects with unsaved work one after the other; an automatic run leaves out
+        /// those whose saving is held.
+        /// </summary>
+        private void StartSaveRun(bool isSaveAll)
+        {
+            _SaveRunCallbacks = _SaveCallbacks;
+            _SaveCallbacks = new List<Action<bool, string>>();
+            _SaveRunErrors = new StringBuilder();
+
+            foreach (ProjectStateInfo projectInfo in ProjectInfo)
+            {
+                long projectID = projectInfo.Project.ProjectID;
+                if (0 < CommandMgr.NetUnsavedCount(projectID) && (isSaveAll || !_SuspendedProjects.Contains(projectID)))
+                {
+                    _SaveQueue.Enqueue(projectID);
+                }
+            }
+            NotifyPropertyChanged("PendingSaveCount");
+
+            SaveNextProject();
+        }
+
+        private void SaveNextProject()
+        {
+            if (0 < _SaveQueue.Count)
+            {
+                SaveProject(_SaveQueue.Dequeue());
+                return;
+            }
+
+            List<Action<bool, string>> callbacks = _SaveRunCallbacks;
+            bool success = 0 == _SaveRunErrors.Length;
+            _SaveRunCallbacks = null;
+            foreach (Action<bool, string> callback in callbacks)
+            {
+                callback(success, success ? null : _SaveRunErrors.ToString());
+            }
+
+            if (0 < _SaveCallbacks.Count)
+            {
+                StartSaveRun(true);
+            }
+        }
+
+        /// <summary>
+        /// Takes the project's unsaved work from the command manager and sends the code-frame
+        /// changes first, so that the coding can name the categories by the IDs the service gives
+        /// them.
+        /// </summary>
+        private void SaveProject(long projectID)
+        {
+            Project project = GetProject(projectID);
+            SaveCommandLists lists = new SaveCommandLists(new List<StateTransition>(), new List<StateTransition>(), 0);
+            int operationIndex = 0;
+            CommandMgr.GetCommandLists(projectID, lists.UnsavedUndoableCommands, lists.UnsavedRedoableCommands, ref operationIndex);
+            lists.OperationIndex = operationIndex;
+
+            _CurrentSave = new ThreadedSaveDMLArgs(lists, projectID, new UniqueId(), CodingSettings.Current.Identifier);
+            OnSaveStep(new SaveStepEventArgs(_CurrentSave.SaveID, projectID, SaveStepEventArgs.SaveStepStage.Starting, true, 0, null));
+
+            lists.DDL = CommandMgr.GetDDLCommandXML(lists.UnsavedUndoableCommands, lists.UnsavedRedoableCommands, lists.commandOrderDDL);
+            if (!lists.DDL.Root.HasElements)
+            {
+                lists.SavedDDL = true;
+                SaveDML(_CurrentSave);
+                return;
+            }
+
+            PostCodingServiceClient client = ServiceProxyFactory.CreateCodingServiceClient();
+            client.UpdateMultipleQuestionsCompleted += client_UpdateMultipleQuestionsCompleted;
+            client.UpdateMultipleQuestionsAsync(ServiceClassFactory.CreateUpdateMultipleQuestionsMsgIn(_CurrentSave.UserIdentifier, projectID, project.SurveyID, lists.DDL.Root.ToString()),
+                new SaveInfoPair(lists, new SaveInstance(projectID, _CurrentSave.SaveID)));
+        }
+
+        private void client_UpdateMultipleQuestionsCompleted(object sender, UpdateMultipleQuestionsCompletedEventArgs1 e)
+        {
+            SaveInfoPair pair = (SaveInfoPair)e.UserState;
+            ((PostCodingServiceClient)sender).CloseAsync();
+
+            if (null != e.Error)
+            {
+                OnSaveStep(new SaveStepEventArgs(pair.UserState.SaveID, pair.UserState.ProjectID, SaveStepEventArgs.SaveStepStage.Finished, false, 0,
+                    Res.SaveFailureMsg, SyvonixFieldAPIErrors.eNO_ERROR, string.Empty, e.Error));
+                return;
+            }
+
+            // The questions stored before a failing one keep their new categories too.
+            RenumberNewModalities(GetProject(pair.UserState.ProjectID), GetNewModalityIDs(pair.SaveInfo.DDL.Root, e.Result.QuestionsXML));
+            if (SyvonixFieldAPIErrors.eNO_ERROR != e.Result.eSyvonixFieldAPIError || !e.Result.Success)
+            {
+                OnSaveStep(new SaveStepEventArgs(pair.UserState.SaveID, pair.UserState.ProjectID, SaveStepEventArgs.SaveStepStage.Finished, false, 0,
+                    Res.SaveFailureMsg, e.Result.eSyvonixFieldAPIError, e.Result.SyvonixFaultInfo, null));
+                return;
+            }
+
+            CommandMgr.ClearDDLAfterSave(pair.UserState.ProjectID, pair.SaveInfo.UnsavedUndoableCommands, pair.SaveInfo.UnsavedRedoableCommands, pair.SaveInfo.OperationIndex);
+            pair.SaveInfo.SavedDDL = true;
+            SaveDML(_CurrentSave);
+        }
+
+        /// <summary>
+        /// The coding's XML is built once the categories have their IDs, and is sent in bites of
+        /// SAVE_BITE_SIZE commands.
+        /// </summary>
+        private void SaveDML(ThreadedSaveDMLArgs args)
+        {
+            SaveCommandLists lists = args.SaveCommandLists;
+            lists.DML = CommandMgr.GetDMLCommandXML(lists.UnsavedUndoableCommands, lists.UnsavedRedoableCommands, lists.commandOrderDML);
+            ExecuteCommands(args, 0);
+        }
+
+        /// <summary>
+        /// Sends the bite that starts at the first command; past the last one, clears what was
+        /// saved.
+        /// </summary>
+        private void ExecuteCommands(ThreadedSaveDMLArgs args, int first)
+        {
+            SaveCommandLists lists = args.SaveCommandLists;
+            List<XElement> commands = lists.DML.Root.Elements().ToList();
+            if (commands.Count == first)
+            {
+                CommandMgr.ClearDMLAfterSave(args.ProjectID, lists.UnsavedUndoableCommands, lists.UnsavedRedoableCommands, lists.OperationIndex);
+                lists.SavedDML = true;
+                args.SaveCompletedOkay = lists.IsSaved();
+                OnSaveStep(new SaveStepEventArgs(args.SaveID, args.ProjectID, SaveStepEventArgs.SaveStepStage.Finished, args.SaveCompletedOkay, 100, null));
+                return;
+            }
+
+            Project project = GetProject(args.ProjectID);
+            // The command order matches the XML's commands one to one.
+            ExecuteCommandsWSInfo info = new ExecuteCommandsWSInfo(project, args.SaveID,
+                lists.commandOrderDML.Skip(first).Take(GlobalConstants.SAVE_BITE_SIZE).ToList(), args);
+            info.CommandsXML = new XElement("Commands", commands.Skip(first).Take(GlobalConstants.SAVE_BITE_SIZE)).ToString();
+
+            PostCodingServiceClient client = ServiceProxyFactory.CreateCodingServiceClient();
+            client.ExecuteCommandsCompleted += client_ExecuteCommandsCompleted;
+            client.ExecuteCommandsAsync(ServiceClassFactory.CreateExecuteCommandsMsgIn(args.UserIdentifier, args.ProjectID, project.SurveyID, info.CommandsXML), info);
+        }
+
+        /// <summary>
+        /// A refused bite stops the save and keeps the work; the service applies none of its
+        /// commands, and the next save sends them again.
+        /// </summary>
+        private void client_ExecuteCommandsCompleted(object sender, ExecuteCommandsCompletedEventArgs1 e)
+        {
+            ExecuteCommandsWSInfo info = (ExecuteCommandsWSInfo)e.UserState;
+            ThreadedSaveDMLArgs args = (ThreadedSaveDMLArgs)info.State;
+            ((PostCodingServiceClient)sender).CloseAsync();
+
+            info.WSException = e.Error;
+            if (null == e.Error)
+            {
+                info.eSyvonixFieldErrorCode = e.Result.eSyvonixFieldAPIError;
+                info.SyvonixFaultInfo = e.Result.SyvonixFaultInfo;
+                if (e.Result.Success)
+                {
+                    List<CommandBase> commandOrder = args.SaveCommandLists.commandOrderDML;
+                    int next = commandOrder.IndexOf(info.Commands[0]) + info.Commands.Count;
+                    OnSaveStep(new SaveStepEventArgs(args.SaveID, args.ProjectID, SaveStepEventArgs.SaveStepStage.Ongoing, true, 100f * next / commandOrder.Count, null));
+                    ExecuteCommands(args, next);
+                    return;
+                }
+            }
+
+            OnSaveStep(new SaveStepEventArgs(args.SaveID, args.ProjectID, SaveStepEventArgs.SaveStepStage.Finished, false, 0,
+                Res.ErrorExecuteCommands, info.eSyvonixFieldErrorCode, info.SyvonixFaultInfo, info.WSException));
+        }
+
+        /// <summary>
+        /// Shows the save's progress on the project's state; a finished save ends the project's turn
+        /// in the run.
+        /// </summary>
+        private void OnSaveStep(SaveStepEventArgs e)
+        {
+            ProjectStateInfo projectInfo = GetProjectStateInfo(e.ProjectID);
+            projectInfo.SavePercentage = (int)e.PercentageDone;
+            projectInfo.IsSaving = SaveStepEventArgs.SaveStepStage.Finished != e.Stage;
+            if (SaveStepEventArgs.SaveStepStage.Finished != e.Stage)
+            {
+                return;
+            }
+
+            _CurrentSave = null;
+            NotifyPropertyChanged("PendingSaveCount");
+            projectInfo.CheckMarkProjectDirty();
+
+            string message = null;
+            if (!e.Success)
+            {
+                string detail = GetErrorMessage(e);
+                message = string.IsNullOrEmpty(detail) ? e.ErrorMessage : e.ErrorMessage + Environment.NewLine + detail;
+            }
+            OnSaveFinished(new SaveFinishedEventArgs(e.ID, e.ProjectID, e.Success, message));
+        }
+
+        private void OnSaveFinished(SaveFinishedEventArgs e)
+        {
+            if (!e.Success)
+            {
+                if (0 < _SaveRunErrors.Length)
+                {
+                    _SaveRunErrors.AppendLine();
+                }
+                _SaveRunErrors.Append(GetProject(e.ProjectID).Name + ": " + e.Message);
+            }
+
+            SaveNextProject();
+        }
+
+        /// <summary>
+        /// Sends the work of a last session, recovered from the local journal: the question with
+        /// its categories (ddl, a Question element) and the coding (dml, a Commands element), each
+        /// possibly null. The callback may run on a worker thread.
+        /// </summary>
+        public void SaveUnsavedSessionWork(string token, long projectID, long surveyID, XElement ddl, XElement dml, Action<bool, string> callback)
+        {
+            if (null == ddl)
+            {
+                SaveUnsavedSessionCoding(token, projectID, surveyID, dml, callback);
+                return;
+            }
+
+            XElement questions = new XElement("Questions", ddl);
+            PostCodingServiceClient client = ServiceProxyFactory.CreateCodingServiceClient();
+            client.UpdateMultipleQuestionsCompleted += delegate(object sender, UpdateMultipleQuestionsCompletedEventArgs1 e)
+            {
+                client.CloseAsync();
+                if (null != e.Error)
+                {
+                    callback(false, e.Error.Message);
+                }
+                else if (SyvonixFieldAPIErrors.eNO_ERROR != e.Result.eSyvonixFieldAPIError || !e.Result.Success)
+                {
+                    callback(false, Res.SaveFailureMsg + Environment.NewLine + GetErrorMessage(e.Result.eSyvonixFieldAPIError, e.Result.SyvonixFaultInfo));
+                }
+                else
+                {
+                    if (null != dml)
+                    {
+                        // The coding names the new categories by the journal's local IDs.
+                        Dictionary<long, long> newIDs = GetNewModalityIDs(questions, e.Result.QuestionsXML);
+                        foreach (XElement modalityID in dml.Descendants("ModalityID"))
+                        {
+                            long newID;
+                            if (newIDs.TryGetValue((long)modalityID, out newID))
+                            {
+                                modalityID.Value = newID.ToString();
+                            }
+                        }
+                    }
+                    SaveUnsavedSessionCoding(token, projectID, surveyID, dml, callback);
+                }
+            };
+            client.UpdateMultipleQuestionsAsync(ServiceClassFactory.CreateUpdateMultipleQuestionsMsgIn(token, projectID, surveyID, questions.ToString()));
+        }
+
+        private void SaveUnsavedSessionCoding(string token, long projectID, long surveyID, XElement dml, Action<bool, string> callback)
+        {
+            if (null == dml)
+            {
+                callback(true, null);
+                return;
+            }
+
+            PostCodingServiceClient client = ServiceProxyFactory.CreateCodingServiceClient();
+            client.ExecuteCommandsCompleted += delegate(object sender, ExecuteCommandsCompletedEventArgs1 e)
+            {
+                client.CloseAsync();
+                if (null != e.Error)
+                {
+                    callback(false, e.Error.Message);
+                }
+                else if (!e.Result.Success)
+                {
+                    callback(false, Res.ErrorExecuteCommands + Environment.NewLine + GetErrorMessage(e.Result.eSyvonixFieldAPIError, e.Result.SyvonixFaultInfo));
+                }
+                else
+                {
+                    callback(true, null);
+                }
+            };
+            client.ExecuteCommandsAsync(ServiceClassFactory.CreateExecuteCommandsMsgIn(token, projectID, surveyID, dml.ToString()));
+        }
+
+        /// <summary>
+        /// The IDs the service gave the categories sent without one or with a local (negative) ID,
+        /// by the local ID: in each stored question the new categories follow the existing ones, in
+        /// the order sent.
+        /// </summary>
+        private static Dictionary<long, long> GetNewModalityIDs(XElement sentQuestions, string storedQuestionsXML)
+        {
+            Dictionary<long, long> newIDs = new Dictionary<long, long>();
+            if (string.IsNullOrEmpty(storedQuestionsXML))
+            {
+                return newIDs;
+            }
+
+            XElement storedQuestions = XElement.Parse(storedQuestionsXML);
+            foreach (XElement sent in sentQuestions.Elements("Question"))
+            {
+                XElement stored = storedQuestions.Elements("Question").FirstOrDefault(question => (string)question.Attribute("ID") == (string)sent.Attribute("ID"));
+                if (null == stored)
+                {
+                    continue;
+                }
+
+                List<XElement> sentNew = sent.Elements("Modalities").Elements("Modality").Where(modality => null == modality.Attribute("ID") || 0 > (long)modality.Attribute("ID")).ToList();
+                List<XElement> storedModalities = stored.Elements("Modalities").Elements("Modality").ToList();
+                for (int index = 0; index != sentNew.Count; ++index)
+                {
+                    if (null != sentNew[index].Attribute("ID"))
+                    {
+                        newIDs[(long)sentNew[index].Attribute("ID")] = (long)storedModalities[storedModalities.Count - sentNew.Count + index].Attribute("ID");
+                    }
+                }
+            }
+            return newIDs;
+        }
+
+        /// <summary>
+        /// Gives the target question's new categories their stored IDs, in the question and in the
+        /// answers that have them.
+        /// </summary>
+        private static void RenumberNewModalities(Project project, Dictionary<long, long> newIDs)
+        {
+            foreach (KeyValuePair<long, long> newID in newIDs)
+            {
+                Modality modality = project.TargetQuestion.GetModality(newID.Key);
+                if (null != modality)
+                {
+                    modality.ModalityID = newID.Value;
+                }
+
+                foreach (Interview interview in project.Interviews.Values)
+                {
+                    foreach (Answer answer in interview.Answers.Where(answer => answer.QuestionID == project.TargetQuestionID))
+                    {
+                        int index = answer.Values.IndexOf(newID.Key.ToString());
+                        if (0 <= index)
+                        {
+                            answer.Values[index] = newID.Value.ToString();
+                        }
+                    }
+                }
+            }
         }
         #endregion
 

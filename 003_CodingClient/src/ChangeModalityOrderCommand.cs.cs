@@ -45,14 +45,6 @@ namespace CodingClient
         {
             return Execute();
         }
-
-        /// <summary>
-        /// This command cannot be written as plain command XML; calling this always throws.
-        /// </summary>
-        public override XElement ToCommandXML()
-        {
-            throw new NotSupportedException();
-        }
         #endregion
     }
 }
