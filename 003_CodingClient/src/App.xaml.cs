@@ -187,7 +187,7 @@ namespace CodingClient
             }
             catch (Exception)
             {
-                // The host page does not allow scripting, so the error cannot be reported.
+                // Without scripting access to the host page the error cannot be reported.
             }
         }
         #endregion
@@ -429,7 +429,6 @@ namespace CodingClient
             info.RetrievedTotal = info.Project.Interviews.Count;
             if (!IsFailure(step) && info.IsGetAllInterviews && info.RetrievedTotal >= info.TargetCnt)
             {
-                step.Stage = GetInterviewsStepEventArgs.GetInterviewsStepStage.Ongoing;
                 info.TargetCnt = info.RetrievedTotal + GlobalConstants.INTERVIEW_CHUNK_CNT;
                 GetProjectInterviews(info);
                 return;
@@ -485,8 +484,6 @@ namespace CodingClient
             ((PostCodingServiceClient)sender).CloseAsync();
 
             GetInterviewsStepEventArgs step = ReadInterviews(info.Project, e.Error, null == e.Error ? e.Result : null, null == e.Error ? e.Result.XML : null);
-            info.RetrievedTotal = info.Project.Interviews.Count;
-            info.Interviews = info.Project.Interviews.Values.Where(interview => info.InterviewIDs.Contains(interview.InterviewID)).ToList();
             if (IsFailure(step))
             {
                 MessageBox.Show(Res.ErrorGetInterviews + Environment.NewLine + GetErrorMessage(step), Res.ApplicationName);
