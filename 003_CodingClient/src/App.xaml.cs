@@ -60,6 +60,16 @@ namespace CodingClient
         private List<Action<bool, string>> _SaveCallbacks = new List<Action<bool, string>>();
         private StringBuilder _SaveRunErrors;
         private DispatcherTimer _AutoSaveTimer;
+
+        /// <summary>
+        /// Session upkeep: the keep-alive calls, and the duplex client that brings the changes of
+        /// the open project's target question, with a change that waits for the project's
+        /// code-frame save.
+        /// </summary>
+        private DispatcherTimer _KeepAliveTimer;
+        private PostCodingServiceDuplexClient _DuplexClient;
+        private Project _SubscribedProject;
+        private string _DeferredQuestionXML;
         #endregion
 
         #region Views
@@ -235,6 +245,7 @@ namespace CodingClient
             CodingSettings.Current.Identifier = token;
             CodingSettings.Current.UserID = userID;
             CodingSettings.Current.BelievedIdentified = true;
+            StartKeepAlive();
 
             PostCodingServiceClient client = ServiceProxyFactory.CreateCodingServiceClient();
             client.GetAgentListCompleted += client_GetAgentListCompleted;
@@ -341,6 +352,7 @@ namespace CodingClient
         /// </summary>
         public void DoLogout(eViews origin)
         {
+            UnSubscribeFromQuestionChanges();
             ((LogoutView)GetPage(eViews.ecLogout)).DoSaveLogout(origin);
             NavigateTo(eViews.ecLogout);
         }
@@ -444,11 +456,13 @@ namespace CodingClient
         }
 
         /// <summary>
-        /// Shows the coding view; from the first project opened on, the work is saved every
-        /// AUTO_SAVE_INTERVAL.
+        /// Follows the changes of the project's target question and shows the coding view; from
+        /// the first project opened on, the work is saved every AUTO_SAVE_INTERVAL.
         /// </summary>
         private void ShowProject(Project project)
         {
+            SubscribeToQuestionChanges(project);
+
             if (null == _AutoSaveTimer)
             {
                 _AutoSaveTimer = new DispatcherTimer();
@@ -841,6 +855,7 @@ namespace CodingClient
 
             if (null != e.Error)
             {
+                ApplyDeferredQuestionChange();
                 OnSaveStep(new SaveStepEventArgs(pair.UserState.SaveID, pair.UserState.ProjectID, SaveStepEventArgs.SaveStepStage.Finished, false, 0,
                     Res.SaveFailureMsg, SyvonixFieldAPIErrors.eNO_ERROR, string.Empty, e.Error));
                 return;
@@ -848,6 +863,7 @@ namespace CodingClient
 
             // The questions stored before a failing one keep their new categories too.
             RenumberNewModalities(GetProject(pair.UserState.ProjectID), GetNewModalityIDs(pair.SaveInfo.DDL.Root, e.Result.QuestionsXML));
+            ApplyDeferredQuestionChange();
             if (SyvonixFieldAPIErrors.eNO_ERROR != e.Result.eSyvonixFieldAPIError || !e.Result.Success)
             {
                 OnSaveStep(new SaveStepEventArgs(pair.UserState.SaveID, pair.UserState.ProjectID, SaveStepEventArgs.SaveStepStage.Finished, false, 0,
@@ -1105,6 +1121,182 @@ namespace CodingClient
                     }
                 }
             }
+        }
+        #endregion
+
+        #region Session upkeep and question changes
+        private void StartKeepAlive()
+        {
+            if (null == _KeepAliveTimer)
+            {
+                _KeepAliveTimer = new DispatcherTimer();
+                _KeepAliveTimer.Interval = GlobalConstants.KEEP_ALIVE_INTERVAL;
+                _KeepAliveTimer.Tick += KeepAliveTimer_Tick;
+            }
+            _KeepAliveTimer.Start();
+        }
+
+        /// <summary>
+        /// Keeps the session alive while the user is logged in.
+        /// </summary>
+        private void KeepAliveTimer_Tick(object sender, EventArgs e)
+        {
+            if (!CodingSettings.Current.BelievedIdentified)
+            {
+                _KeepAliveTimer.Stop();
+                return;
+            }
+
+            PostCodingServiceClient client = ServiceProxyFactory.CreateCodingServiceClient();
+            client.KeepAliveCompleted += client_KeepAliveCompleted;
+            client.KeepAliveAsync(ServiceClassFactory.CreateKeepAliveMsgIn(CodingSettings.Current.Identifier));
+        }
+
+        /// <summary>
+        /// An ended session (expired, or unknown to a restarted service) takes the user out through
+        /// the logout view, which treats it as logged out; a call that fails otherwise is made
+        /// again at the next interval.
+        /// </summary>
+        private void client_KeepAliveCompleted(object sender, KeepAliveCompletedEventArgs1 e)
+        {
+            ((PostCodingServiceClient)sender).CloseAsync();
+
+            if (null == e.Error && CodingSettings.Current.BelievedIdentified
+                && (SyvonixFieldAPIErrors.eERR_LOGIN_EXPIRED == e.Result.eSyvonixFieldAPIError
+                    || SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT == e.Result.eSyvonixFieldAPIError))
+            {
+                _KeepAliveTimer.Stop();
+                UnSubscribeFromQuestionChanges();
+
+                eViews origin = GetCurrentView();
+                MessageBox.Show(Res.MsgLoginExpired, Res.HeaderLoginExpired, MessageBoxButton.Ok, delegate(MessageBoxResult result, object state)
+                {
+                    ((LogoutView)GetPage(eViews.ecLogout)).DoLogout(origin);
+                    NavigateTo(eViews.ecLogout);
+                });
+            }
+        }
+
+        /// <summary>
+        /// Follows the changes of the project's target question; the project followed before is
+        /// left.
+        /// </summary>
+        private void SubscribeToQuestionChanges(Project project)
+        {
+            if (project == _SubscribedProject)
+            {
+                return;
+            }
+            UnSubscribeFromQuestionChanges();
+
+            if (null == _DuplexClient)
+            {
+                _DuplexClient = ServiceProxyFactory.CreateCodingServiceDuplexClient();
+                _DuplexClient.InformReceived += DuplexClient_InformReceived;
+            }
+            _DuplexClient.SubscribeToQuestionChangesAsync(ServiceClassFactory.CreateSubscribeToQuestionChangesMsgIn(CodingSettings.Current.Identifier,
+                project.SurveyID, new ObservableCollection<long> { project.TargetQuestionID }));
+            _SubscribedProject = project;
+        }
+
+        private void UnSubscribeFromQuestionChanges()
+        {
+            if (null == _SubscribedProject)
+            {
+                return;
+            }
+
+            _DuplexClient.UnSubscribeToQuestionChangesAsync(ServiceClassFactory.CreateUnSubscribeToQuestionChangesMsgIn(CodingSettings.Current.Identifier,
+                _SubscribedProject.SurveyID, new ObservableCollection<long> { _SubscribedProject.TargetQuestionID }));
+            _SubscribedProject = null;
+        }
+
+        /// <summary>
+        /// While the project's code-frame changes are being saved, its new categories have no ID
+        /// yet, so the question waits for the save's reply.
+        /// </summary>
+        private void DuplexClient_InformReceived(object sender, InformReceivedEventArgs e)
+        {
+            Project project = _SubscribedProject;
+            if (null == project || project.SurveyID != e.info.SurveyID || project.TargetQuestionID != e.info.QuestionID)
+            {
+                return;
+            }
+
+            if (null != _CurrentSave && project.ProjectID == _CurrentSave.ProjectID && !_CurrentSave.SaveCommandLists.SavedDDL)
+            {
+                _DeferredQuestionXML = e.info.QuestionXML;
+                return;
+            }
+            UpdateTargetQuestion(project, e.info.QuestionXML);
+        }
+
+        private void ApplyDeferredQuestionChange()
+        {
+            if (null != _DeferredQuestionXML && null != _SubscribedProject)
+            {
+                string questionXML = _DeferredQuestionXML;
+                _DeferredQuestionXML = null;
+                UpdateTargetQuestion(_SubscribedProject, questionXML);
+            }
+        }
+
+        /// <summary>
+        /// Carries the question the service sent over to the project's target question: its
+        /// maximum number of responses and its categories, read as ParseQuestions reads the
+        /// survey's questions (on a project of their own with the project's languages). Categories
+        /// the service no longer has are deleted; those the client has made and not saved stay.
+        /// The grid is then rebuilt and tells the user.
+        /// </summary>
+        private void UpdateTargetQuestion(Project project, string questionXML)
+        {
+            XMLWorkerTaskInfo taskInfo = new XMLWorkerTaskInfo();
+            taskInfo.XML = new XElement("Survey",
+                new XElement("Languages", project.Languages.Select(language => new XElement("Language",
+                    new XAttribute("ID", language.LanguageID), new XAttribute("Abbr", language.Abbreviation), new XAttribute("Default", language.IsDefault ? 1 : 0)))),
+                new XElement("Questions", XElement.Parse(questionXML))).ToString();
+            taskInfo._project = new Project();
+            taskInfo._projectInfo = new ProjectStateInfo();
+            ProjectXMLConverter.ParseQuestions(taskInfo);
+
+            Question question = project.TargetQuestion;
+            Question update = taskInfo._project.AllQuestions.FirstOrDefault(changed => changed.QuestionID == question.QuestionID);
+            if (!taskInfo.Success || null == update)
+            {
+                return;
+            }
+
+            ProjectStateInfo projectInfo = GetProjectStateInfo(project.ProjectID);
+            question.MaxResponseCount = update.MaxResponseCount;
+            foreach (Modality modality in question.Modalities.Where(modality => 0 < modality.ModalityID && !modality.IsDeleted && null == update.GetModality(modality.ModalityID)))
+            {
+                modality.IsDeleted = true;
+                projectInfo.TargetModalities.Remove(projectInfo.TargetModalities.FirstOrDefault(coding => coding.Modality == modality));
+            }
+            foreach (Modality updated in update.Modalities)
+            {
+                Modality modality = question.GetModality(updated.ModalityID);
+                if (null == modality)
+                {
+                    updated.Question = question;
+                    question.Modalities.Add(updated);
+                    projectInfo.TargetModalities.Add(new TargetModality(updated));
+                }
+                else
+                {
+                    modality.EntryCode = updated.EntryCode;
+                    modality.IsExclusive = updated.IsExclusive;
+                    modality.Order = updated.Order;
+                    foreach (Language language in project.Languages)
+                    {
+                        modality.GetLocalisedCaption(language.LanguageID).ShortCaption = updated.GetLocalisedShortCaption(language.LanguageID);
+                    }
+                }
+            }
+            StaticUtilities.SetImplicitModalityEntryCodes(question.Modalities);
+            projectInfo.TargetModalities.Sort(new TargetModalityComparer());
+
+            ((GridCodingView)GetPage(eViews.eGridCodingView)).UpdateOnProjectChange(new List<Question> { question }, true);
         }
         #endregion
 
