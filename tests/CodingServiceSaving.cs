@@ -99,7 +99,7 @@ namespace Enterprise.Tests
             Assert.Matches(@"^501/1002\[\] type 2 data 2 group \d+: \[1;2\] -> \[1\]$", lines[2]);
             Assert.Matches(@"^502/1008\[32\] type 1 data 2 group \d+: \[\] -> \[42;41\]$", lines[3]);
             // One batch is one group.
-            Assert.Equal(1, lines.Take(3).Select(line => line.Split(':')[0].Split(' ').Last()).Distinct().Count());
+            Assert.Single(lines.Take(3).Select(line => line.Split(':')[0].Split(' ').Last()).Distinct());
             Assert.NotEqual(lines[0].Split(':')[0].Split(' ').Last(), lines[3].Split(':')[0].Split(' ').Last());
             XElement first = XDocument.Parse(commands.XML).Descendants("Command").First();
             Assert.InRange(DateTime.FromOADate(Convert.ToDouble(first.Attribute("Time").Value, new CultureInfo("en-US"))).ToLocalTime(), DateTime.Now.AddMinutes(-5), DateTime.Now);

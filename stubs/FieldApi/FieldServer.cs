@@ -61,6 +61,11 @@ namespace BraroVex
         public static readonly List<_DValreVoEvents_QuestionChangedEventHandler> QuestionChangedHandlers = new List<_DValreVoEvents_QuestionChangedEventHandler>();
 
         /// <summary>
+        /// The questions registered for QuestionChanged, as "surveyID/questionID"
+        /// </summary>
+        public static readonly HashSet<string> RegisteredQuestions = new HashSet<string>();
+
+        /// <summary>
         /// Dates of the coding history as the API gives them: UTC OLE Automation dates with '.'
         /// decimals
         /// </summary>

@@ -314,7 +314,10 @@ namespace BraroVex
             strResult = stored.ToString();
 
             object questionXML = strResult;
-            foreach (_DValreVoEvents_QuestionChangedEventHandler handler in FieldServer.QuestionChangedHandlers.ToArray())
+            _DValreVoEvents_QuestionChangedEventHandler[] handlers;
+            lock (FieldServer.Lock)
+                handlers = FieldServer.RegisteredQuestions.Contains(lSurveyID + "/" + (int)stored.Attribute("ID")) ? FieldServer.QuestionChangedHandlers.ToArray() : new _DValreVoEvents_QuestionChangedEventHandler[0];
+            foreach (_DValreVoEvents_QuestionChangedEventHandler handler in handlers)
                 handler(strToken, lSurveyID, (int)stored.Attribute("ID"), 0, ref questionXML);
             return OK;
         }
@@ -368,6 +371,31 @@ namespace BraroVex
         #endregion
 
         #region Events
+        /// <summary>
+        /// QuestionChanged is raised for the registered questions only
+        /// </summary>
+        public short RegisterQuestionChanged(string strToken, int lSurveyID, int lQuestionID, short nNotificationType)
+        {
+            FieldSession session;
+            short status = FieldServer.GetSession(strToken, out session);
+            if (status != OK)
+                return status;
+            lock (FieldServer.Lock)
+            {
+                XElement survey = FieldServer.FindSurvey(lSurveyID);
+                if (survey == null || !survey.Descendants("Question").Any(q => (int)q.Attribute("ID") == lQuestionID))
+                    return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_QUESTION;
+                FieldServer.RegisteredQuestions.Add(lSurveyID + "/" + lQuestionID);
+            }
+            return OK;
+        }
+
+        public short UnregisterQuestionChanged(string strToken, int lSurveyID, int lQuestionID)
+        {
+            lock (FieldServer.Lock)
+                return FieldServer.RegisteredQuestions.Remove(lSurveyID + "/" + lQuestionID) ? OK : (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT;
+        }
+
         public void add_QuestionChanged(_DValreVoEvents_QuestionChangedEventHandler QuestionChangedDelegate)
         {
             lock (FieldServer.Lock)
@@ -398,8 +426,6 @@ namespace BraroVex
         public short UnlockSubSurvey(string strToken, int lSurveyID, int lQuestionID) { return NotImplemented; }
         public short UpdateSurvey(string strToken, int lSurveyID, int lQuestionID, object Survey) { return NotImplemented; }
         public short GetSurveyLocksAsXML(string strToken, int lSurveyID, ref object pvarXML) { return NotImplemented; }
-        public short RegisterQuestionChanged(string strToken, int lSurveyID, int lQuestionID, short nNotificationType) { return NotImplemented; }
-        public short UnregisterQuestionChanged(string strToken, int lSurveyID, int lQuestionID) { return NotImplemented; }
         public short CreateSurvey(string strToken, object iSurvey) { return NotImplemented; }
         public short GetAgentFaceSurveys(string bstrToken, ref object arrSurveys) { return NotImplemented; }
         public short AddFaceInterview(string strToken, int lSurveyID, string strXMLInterview) { return NotImplemented; }

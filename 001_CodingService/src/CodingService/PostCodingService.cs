@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -368,19 +369,105 @@ namespace CodingService
 
         #region Question changes
 
+        /// <summary>
+        /// One record per duplex client session with subscriptions
+        /// </summary>
+        static readonly List<ClientCallBackInfo> clients = new List<ClientCallBackInfo>();
+
+        /// <summary>
+        /// The field API object whose QuestionChanged event the service listens to
+        /// </summary>
+        static ValreVo questionEvents;
+
+        static bool IsSubscribed(ClientCallBackInfo client, long surveyID, long questionID)
+        {
+            return client.ClientSubscriptionLists.Any(q => q.SurveyID == surveyID && q.QuestionID == questionID);
+        }
+
         public void SubscribeToQuestionChanges(SubscribeToQuestionChangesMsgIn message)
         {
-            throw new NotImplementedException();
+            IPostCodingServiceDuplexCallback callback = OperationContext.Current.GetCallbackChannel<IPostCodingServiceDuplexCallback>();
+            string sessionID = OperationContext.Current.SessionId;
+            lock (clients)
+            {
+                if (questionEvents == null)
+                {
+                    questionEvents = Factory.GetBraroVex();
+                    questionEvents.add_QuestionChanged(OnQuestionChanged);
+                }
+                ClientCallBackInfo client = clients.FirstOrDefault(c => c.SessionID == sessionID);
+                if (client == null)
+                {
+                    client = new ClientCallBackInfo { ClientCallbackChannel = callback, SessionID = sessionID };
+                    ((ICommunicationObject)callback).Faulted += delegate { Drop(client); };
+                    clients.Add(client);
+                }
+                foreach (long questionID in message.QuestionIDs)
+                {
+                    if (IsSubscribed(client, message.SurveyID, questionID))
+                        continue;
+                    // The field API notifies a question once, whatever the number of subscribers.
+                    if (clients.Any(c => IsSubscribed(c, message.SurveyID, questionID))
+                        || questionEvents.RegisterQuestionChanged(message.Token, (int)message.SurveyID, (int)questionID, 0) == (short)SyvonixFieldAPIErrors.eNO_ERROR)
+                        client.ClientSubscriptionLists.Add(new UpdatedQuestionInfo { SurveyID = message.SurveyID, QuestionID = questionID });
+                }
+            }
         }
 
         public void UnSubscribeToQuestionChanges(UnSubscribeToQuestionChangesMsgIn message)
         {
-            throw new NotImplementedException();
+            lock (clients)
+            {
+                ClientCallBackInfo client = clients.FirstOrDefault(c => c.SessionID == OperationContext.Current.SessionId);
+                if (client == null)
+                    return;
+                client.ClientSubscriptionLists.RemoveAll(q => q.SurveyID == message.SurveyID && message.QuestionIDs.Contains(q.QuestionID));
+                if (client.ClientSubscriptionLists.Count == 0)
+                    clients.Remove(client);
+                foreach (long questionID in message.QuestionIDs.Where(id => !clients.Any(c => IsSubscribed(c, message.SurveyID, id))))
+                    questionEvents.UnregisterQuestionChanged(message.Token, (int)message.SurveyID, (int)questionID);
+            }
         }
 
+        /// <summary>
+        /// A client whose channel faults is dropped with its subscriptions
+        /// </summary>
+        static void Drop(ClientCallBackInfo client)
+        {
+            lock (clients)
+                clients.Remove(client);
+        }
+
+        /// <summary>
+        /// The field API's QuestionChanged: Inform every client subscribed to the question
+        /// </summary>
+        static void OnQuestionChanged(string strToken, int lSurveyID, int lQuestionID, short nNotificationType, ref object pvntQuestionXML)
+        {
+            UpdatedQuestionInfo info = new UpdatedQuestionInfo { SurveyID = lSurveyID, QuestionID = lQuestionID, QuestionXML = (string)pvntQuestionXML };
+            ClientCallBackInfo[] subscribers;
+            lock (clients)
+                subscribers = clients.Where(c => IsSubscribed(c, lSurveyID, lQuestionID)).ToArray();
+            foreach (ClientCallBackInfo client in subscribers)
+            {
+                try
+                {
+                    client.ClientCallbackChannel.Inform(info);
+                }
+                catch (Exception)
+                {
+                    // The client's channel is gone.
+                    Drop(client);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The number of clients with subscriptions
+        /// </summary>
         public int GetListenersCount()
         {
-            throw new NotImplementedException();
+            lock (clients)
+                return clients.Count;
         }
 
         #endregion
