@@ -118,9 +118,14 @@ namespace Enterprise.Tests
             long newID = (long)stored.Element("Modalities").Elements("Modality").Last().Attribute("ID");
             Assert.True(newID > 43);
 
+            UpdateMultipleQuestionsMsgOut deleted = service.Service.UpdateMultipleQuestions(new UpdateMultipleQuestionsMsgIn { Token = token, ProjectID = 11, SurveyID = 100,
+                QuestionsXML = new XElement("Questions", Question(1008, 3, Modality(newID, "H", "Opening hours", true))).ToString() });
+            Assert.True(deleted.Success);
+            Assert.Equal(-1, deleted.FailedOnIndex);
+
             // The first question is stored, the second names no question of the survey.
             UpdateMultipleQuestionsMsgOut several = service.Service.UpdateMultipleQuestions(new UpdateMultipleQuestionsMsgIn { Token = token, ProjectID = 11, SurveyID = 100,
-                QuestionsXML = new XElement("Questions", Question(1008, 2, Modality(newID, "H", "Opening hours", true)), Question(9999, 1)).ToString() });
+                QuestionsXML = new XElement("Questions", Question(1008, 2), Question(9999, 1)).ToString() });
             Assert.False(several.Success);
             Assert.Equal(1, several.FailedOnIndex);
             Assert.Equal(SyvonixFieldAPIErrors.eERR_UNKNOWN_QUESTION, several.eSyvonixFieldAPIError);
