@@ -502,6 +502,11 @@ namespace CodingClient
             {
                 MessageBox.Show(Res.ErrorGetInterviews + Environment.NewLine + GetErrorMessage(step), Res.ApplicationName);
             }
+            else if (0 < step.AddedCount && eViews.eCodingView == GetCurrentView())
+            {
+                // The coding view was shown before the interviews came: it lists them now.
+                ((CodingView)GetPage(eViews.eCodingView)).Activate();
+            }
         }
 
         /// <summary>
