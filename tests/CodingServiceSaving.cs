@@ -86,21 +86,20 @@ namespace Enterprise.Tests
             DateTime start = DateTime.FromOADate(Convert.ToDouble(session.Attribute("Start").Value, new CultureInfo("en-US"))).ToLocalTime();
             Assert.InRange(start, DateTime.Now.AddMinutes(-5), DateTime.Now);
 
-            // Read as ProjectXMLConverter.ParseCommands reads it.
+            // Read as ProjectXMLConverter.ParseCommands reads it, twice: the history keeps a
+            // command whose GroupID is the open project.
+            for (int read = 0; read < 2; read++)
+            {
+                GetCodingCommandsMsgOut again = service.Service.GetCodingCommands(new GetCodingCommandsMsgIn { Token = token, SessionID = (long)session.Attribute("ID") });
+                Assert.Equal(SyvonixFieldAPIErrors.eNO_ERROR, again.eSyvonixFieldAPIError);
+                var recorded = from s in XDocument.Parse(again.XML).Descendants("Session")
+                               from command in s.Descendants("Command")
+                               select (long)command.Attribute("IntID") + "/" + (long)command.Attribute("QuestionID") + "[" + ((string)command.Attribute("LoopID")).Trim() + "] type " + (int)command.Attribute("Type")
+                                   + " data " + (int)command.Attribute("DataType") + " group " + (long)command.Attribute("GroupID") + ": [" + (string)command.Element("DataBefore") + "] -> [" + (string)command.Element("Data") + "]";
+                Assert.Equal(new[] { "503/1002[] type 1 data 2 group 10: [] -> [4]", "503/1001[] type 2 data 1 group 10: [none really] -> [none, really]",
+                    "501/1002[] type 2 data 2 group 10: [1;2] -> [1]", "502/1008[32] type 1 data 2 group 11: [] -> [42;41]" }, recorded.ToArray());
+            }
             GetCodingCommandsMsgOut commands = service.Service.GetCodingCommands(new GetCodingCommandsMsgIn { Token = token, SessionID = (long)session.Attribute("ID") });
-            var recorded = from s in XDocument.Parse(commands.XML).Descendants("Session")
-                           from command in s.Descendants("Command")
-                           select (long)command.Attribute("IntID") + "/" + (long)command.Attribute("QuestionID") + "[" + ((string)command.Attribute("LoopID")).Trim() + "] type " + (int)command.Attribute("Type")
-                               + " data " + (int)command.Attribute("DataType") + " group " + (long)command.Attribute("GroupID") + ": [" + (string)command.Element("DataBefore") + "] -> [" + (string)command.Element("Data") + "]";
-            string[] lines = recorded.ToArray();
-            Assert.Equal(4, lines.Length);
-            Assert.Matches(@"^503/1002\[\] type 1 data 2 group (\d+): \[\] -> \[4\]$", lines[0]);
-            Assert.Matches(@"^503/1001\[\] type 2 data 1 group \d+: \[none really\] -> \[none, really\]$", lines[1]);
-            Assert.Matches(@"^501/1002\[\] type 2 data 2 group \d+: \[1;2\] -> \[1\]$", lines[2]);
-            Assert.Matches(@"^502/1008\[32\] type 1 data 2 group \d+: \[\] -> \[42;41\]$", lines[3]);
-            // One batch is one group.
-            Assert.Single(lines.Take(3).Select(line => line.Split(':')[0].Split(' ').Last()).Distinct());
-            Assert.NotEqual(lines[0].Split(':')[0].Split(' ').Last(), lines[3].Split(':')[0].Split(' ').Last());
             XElement first = XDocument.Parse(commands.XML).Descendants("Command").First();
             Assert.InRange(DateTime.FromOADate(Convert.ToDouble(first.Attribute("Time").Value, new CultureInfo("en-US"))).ToLocalTime(), DateTime.Now.AddMinutes(-5), DateTime.Now);
         }
@@ -151,8 +150,8 @@ namespace Enterprise.Tests
             Assert.True((bool)timedOut.Attribute("TimedOut"));
 
             GetCodingCommandsMsgOut commands = service.Service.GetCodingCommandsFromSessions(new GetCodingCommandsFromSessionsMsgIn { Token = token, SessionIDs = new long[] { 1, 2 } });
-            var bySession = XDocument.Parse(commands.XML).Descendants("Session").Select(s => (long)s.Attribute("ID") + ":" + String.Join(",", s.Descendants("Command").Select(c => (string)c.Attribute("OpID"))));
-            Assert.Equal(new[] { "1:1,2", "2:3,4" }, bySession.ToArray());
+            var bySession = XDocument.Parse(commands.XML).Descendants("Session").Select(s => (long)s.Attribute("ID") + ":" + String.Join(",", s.Descendants("Command").Select(c => (string)c.Attribute("OpID") + "/" + (string)c.Attribute("GroupID"))));
+            Assert.Equal(new[] { "1:1/10,2/10", "2:3/10,4/11" }, bySession.ToArray());
         }
 
         [Fact]

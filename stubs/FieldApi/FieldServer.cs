@@ -14,7 +14,7 @@ namespace BraroVex
     /// <summary>
     /// One login: its token, its agent and its time span. A login is also the agent's coding
     /// session, which records the commands executed in it (Command elements as the coding
-    /// history gives them, with their ProjectID).
+    /// history gives them, with the project, the coding group, as GroupID).
     /// </summary>
     internal class FieldSession
     {

@@ -228,7 +228,6 @@ namespace BraroVex
 
                 IEnumerable<XElement> done = FieldServer.Sessions.SelectMany(s => s.Commands);
                 long opID = done.Any() ? done.Max(c => (long)c.Attribute("OpID")) : 0;
-                long groupID = done.Any() ? done.Max(c => (long)c.Attribute("GroupID")) + 1 : 1;
                 for (int i = 0; i < commands.Length; i++)
                 {
                     CodingCommand command = (CodingCommand)commands[i];
@@ -239,11 +238,11 @@ namespace BraroVex
                     bool closed = survey.Descendants("Question").First(q => (int)q.Attribute("ID") == command.QuestionID).Element("Modalities") != null;
                     answer.ReplaceNodes((closed ? command.Data.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries) : new string[] { command.Data }.Where(text => text.Length > 0))
                         .Select(value => new XElement("Value", value)));
-                    session.Commands.Add(new XElement("Command", new XAttribute("OpID", ++opID), new XAttribute("ProjectID", lProjectID),
+                    session.Commands.Add(new XElement("Command", new XAttribute("OpID", ++opID),
                         new XAttribute("IntID", command.InterviewID), new XAttribute("QuestionID", command.QuestionID),
                         new XAttribute("Type", before.Length == 0 ? 1 : command.Data.Length == 0 ? 3 : 2),
                         new XAttribute("LoopID", command.LoopID), new XAttribute("DataType", command.DataType),
-                        new XAttribute("SurveyID", (int)survey.Attribute("ID")), new XAttribute("GroupID", groupID),
+                        new XAttribute("SurveyID", (int)survey.Attribute("ID")), new XAttribute("GroupID", lProjectID),
                         new XAttribute("Time", DateTime.Now), new XElement("Data", command.Data), new XElement("DataBefore", before)));
                 }
             }
@@ -339,7 +338,7 @@ namespace BraroVex
                 pvarSessions = new XElement("Sessions",
                     from coding in FieldServer.Sessions
                     where coding.AgentID == lAgentID && coding.Start <= (DateTime)varEndDate && coding.End >= (DateTime)varStartDate
-                        && coding.Commands.Any(c => (int)c.Attribute("ProjectID") == lProjectID)
+                        && coding.Commands.Any(c => (int)c.Attribute("GroupID") == lProjectID)
                     select new XElement("Session", new XAttribute("ID", coding.ID), new XAttribute("AgentID", coding.AgentID),
                         new XAttribute("Start", FieldServer.ToOADate(coding.Start)), new XAttribute("End", FieldServer.ToOADate(coding.End)),
                         new XAttribute("TimedOut", coding.TimedOut))).ToString();
@@ -361,7 +360,7 @@ namespace BraroVex
                 FieldSession coding = FieldServer.Sessions.FirstOrDefault(s => s.ID == lSessionID);
                 if (coding == null)
                     return (short)SyvonixFieldAPIErrors.eERR_UNKNOWN_OBJECT;
-                XElement xml = new XElement("Session", new XAttribute("ID", coding.ID), coding.Commands);
+                XElement xml = new XElement("Session", new XAttribute("ID", coding.ID), coding.Commands.Select(command => new XElement(command)));
                 foreach (XElement command in xml.Elements("Command"))
                     command.SetAttributeValue("Time", FieldServer.ToOADate((DateTime)command.Attribute("Time")));
                 pvntCommands = xml.ToString();
