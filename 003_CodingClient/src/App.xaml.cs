@@ -348,11 +348,10 @@ namespace CodingClient
 
         /// <summary>
         /// Hands over to the logout view, which saves the work first; Cancel there returns to
-        /// origin.
+        /// origin, still following the question's changes.
         /// </summary>
         public void DoLogout(eViews origin)
         {
-            UnSubscribeFromQuestionChanges();
             ((LogoutView)GetPage(eViews.ecLogout)).DoSaveLogout(origin);
             NavigateTo(eViews.ecLogout);
         }
@@ -882,13 +881,18 @@ namespace CodingClient
         }
 
         /// <summary>
-        /// The coding's XML is built once the categories have their IDs, and is sent in bites of
-        /// SAVE_BITE_SIZE commands.
+        /// The coding's XML, reverted and reapplied coding included, is built once the categories
+        /// have their IDs, and is sent in bites of SAVE_BITE_SIZE commands.
         /// </summary>
         private void SaveDML(ThreadedSaveDMLArgs args)
         {
             SaveCommandLists lists = args.SaveCommandLists;
-            lists.DML = CommandMgr.GetDMLCommandXML(lists.UnsavedUndoableCommands, lists.UnsavedRedoableCommands, lists.commandOrderDML);
+            List<CodeCommand> coded = new List<CodeCommand>();
+            List<ChangeOpenAnswerCommand> open = new List<ChangeOpenAnswerCommand>();
+            CommandMgr.GetNetCodedCommands(lists.UnsavedUndoableCommands, lists.UnsavedRedoableCommands, coded);
+            CommandMgr.GetNetChangedOpenAnswerCommands(lists.UnsavedUndoableCommands, lists.UnsavedRedoableCommands, open);
+            lists.commandOrderDML.AddRange(coded.Concat<CommandBase>(open));
+            lists.DML = CommandMgr.GetDMLCommandXML(lists.commandOrderDML);
             ExecuteCommands(args, 0);
         }
 
@@ -1204,7 +1208,7 @@ namespace CodingClient
             _SubscribedProject = project;
         }
 
-        private void UnSubscribeFromQuestionChanges()
+        internal void UnSubscribeFromQuestionChanges()
         {
             if (null == _SubscribedProject)
             {
@@ -1251,7 +1255,8 @@ namespace CodingClient
         /// maximum number of responses and its categories, read as ParseQuestions reads the
         /// survey's questions (on a project of their own with the project's languages). Categories
         /// the service no longer has are deleted; those the client has made and not saved stay.
-        /// The grid is then rebuilt and tells the user.
+        /// The grid is then rebuilt and tells the user; the coding view, when shown, shows its
+        /// answer's categories again.
         /// </summary>
         private void UpdateTargetQuestion(Project project, string questionXML)
         {
@@ -1302,6 +1307,8 @@ namespace CodingClient
             projectInfo.TargetModalities.Sort(new TargetModalityComparer());
 
             ((GridCodingView)GetPage(eViews.eGridCodingView)).UpdateOnProjectChange(new List<Question> { question }, true);
+            if (eViews.eCodingView == GetCurrentView())
+                ((CodingView)GetPage(eViews.eCodingView)).RefreshAnswers();
         }
         #endregion
 

@@ -128,10 +128,10 @@ namespace CodingClient
         }
 
         /// <summary>
-        /// After other views changed codes: each answer's coded flag, and the categories of the
-        /// answer shown.
+        /// After other views changed codes, or the target question changed: each answer's coded
+        /// flag, and the categories of the answer shown.
         /// </summary>
-        protected void RefreshAnswers()
+        public void RefreshAnswers()
         {
             foreach (OpenAnswer openAnswer in m_CurrentProjectInfo.OpenAnswers)
             {

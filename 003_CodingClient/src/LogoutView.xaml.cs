@@ -155,6 +155,7 @@ namespace CodingClient
 
 		private void Leave()
 		{
+			((App)Application.Current).UnSubscribeFromQuestionChanges();
 			// Clearing the identifier here means a later save or logout in this session has no
 			// token to send.
 			CodingSettings.Current.Identifier = string.Empty;
