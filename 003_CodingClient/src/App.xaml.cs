@@ -409,6 +409,7 @@ namespace CodingClient
             if (null != error)
             {
                 MessageBox.Show(Res.ErrorGetQuestions + Environment.NewLine + error, Res.ApplicationName);
+                ((HomePage)GetPage(eViews.ecHomePage)).Activate();
                 return;
             }
 
@@ -448,6 +449,7 @@ namespace CodingClient
             if (IsFailure(step))
             {
                 MessageBox.Show(Res.ErrorGetInterviews + Environment.NewLine + GetErrorMessage(step), Res.ApplicationName);
+                ((HomePage)GetPage(eViews.ecHomePage)).Activate();
                 return;
             }
 

@@ -151,13 +151,14 @@ namespace CodingClient
 
         /// <summary>
         /// App loads the project's questions and interviews, then shows the coding view; it tells
-        /// a failure itself.
+        /// a failure itself and shows the projects again. The button stays disabled meanwhile.
         /// </summary>
         private void Click_BtnCodeProject(object sender, RoutedEventArgs e)
         {
             Project project = ProjectsListBox.SelectedItem as Project;
             if (null != project)
             {
+                BtnCodeProject.IsEnabled = false;
                 TxtInfo.Text = Res.MsgRetrievingProjectWork;
                 ((App)Application.Current).OpenProject(project.ProjectID);
             }
