@@ -98,10 +98,9 @@ namespace Enterprise.Tests
                                    + " data " + (int)command.Attribute("DataType") + " group " + (long)command.Attribute("GroupID") + ": [" + (string)command.Element("DataBefore") + "] -> [" + (string)command.Element("Data") + "]";
                 Assert.Equal(new[] { "503/1002[] type 1 data 2 group 10: [] -> [4]", "503/1001[] type 2 data 1 group 10: [none really] -> [none, really]",
                     "501/1002[] type 2 data 2 group 10: [1;2] -> [1]", "502/1008[32] type 1 data 2 group 11: [] -> [42;41]" }, recorded.ToArray());
+                XElement first = XDocument.Parse(again.XML).Descendants("Command").First();
+                Assert.InRange(DateTime.FromOADate(Convert.ToDouble(first.Attribute("Time").Value, new CultureInfo("en-US"))).ToLocalTime(), DateTime.Now.AddMinutes(-5), DateTime.Now);
             }
-            GetCodingCommandsMsgOut commands = service.Service.GetCodingCommands(new GetCodingCommandsMsgIn { Token = token, SessionID = (long)session.Attribute("ID") });
-            XElement first = XDocument.Parse(commands.XML).Descendants("Command").First();
-            Assert.InRange(DateTime.FromOADate(Convert.ToDouble(first.Attribute("Time").Value, new CultureInfo("en-US"))).ToLocalTime(), DateTime.Now.AddMinutes(-5), DateTime.Now);
         }
 
         [Fact]
