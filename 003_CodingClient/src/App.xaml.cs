@@ -1310,7 +1310,9 @@ namespace CodingClient
 
             ((GridCodingView)GetPage(eViews.eGridCodingView)).UpdateOnProjectChange(new List<Question> { question }, true);
             if (eViews.eCodingView == GetCurrentView())
+            {
                 ((CodingView)GetPage(eViews.eCodingView)).RefreshAnswers();
+            }
         }
         #endregion
 
