@@ -31,13 +31,15 @@ namespace SetMIMEMaps
                               where map.Extension.CompareTo(extension) == 0
                               select map).FirstOrDefault();
 
-                // An existing entry with a different type is left in place, so the new mapping is
-                // added alongside it rather than replacing it.
+                // An existing entry with a different type is removed, so the new mapping replaces
+                // it rather than standing beside it.
                 if (mm != null)
                 {
                     // already exists -- check MIME
                     if (mm.MimeType.CompareTo(type) == 0)
                         exists = true;
+                    else
+                        collection.Remove(mm);
 
                 }
 

@@ -1039,12 +1039,11 @@ namespace CodingService
             // built-in policy.
             try
             {
-                // The stream is left open on purpose. The message body is read from this reader
-                // only when the reply is written, so closing it before returning would send an
-                // empty or failed body. FileShare.Read lets concurrent policy requests open the
-                // file at the same time. The relative path resolves against the process's current
+                // The message body is read from this reader only when the reply is written, so the
+                // file is read whole into memory first and closed at once; the reader then holds no
+                // file handle. The relative path resolves against the process's current
                 // directory, not the assembly folder.
-                System.Xml.XmlReader xmlReader = System.Xml.XmlReader.Create(System.IO.File.Open("ClientAccessPolicy.xml", System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read));
+                System.Xml.XmlReader xmlReader = System.Xml.XmlReader.Create(new System.IO.MemoryStream(System.IO.File.ReadAllBytes("ClientAccessPolicy.xml")));
                 // MessageVersion.None sends the policy XML as a raw body with no SOAP envelope.
                 // The action is left empty because the request carries no SOAP action to match.
                 return System.ServiceModel.Channels.Message.CreateMessage(System.ServiceModel.Channels.MessageVersion.None, "", xmlReader);

@@ -85,8 +85,9 @@ namespace ContactCenter
 		
 		void Dispose(bool disposing)
 		{
-			// The context is deactivated before its handle is released.
-			if(lpCookie != IntPtr.Zero)
+			// The context is deactivated before its handle is released, and only by Dispose: a
+			// cookie belongs to the thread that activated it, and the finalizer runs on another.
+			if(disposing && lpCookie != IntPtr.Zero)
 			{
 				DeactivateActCtx(0, lpCookie);
 				lpCookie = IntPtr.Zero;
