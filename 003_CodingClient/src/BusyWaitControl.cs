@@ -107,7 +107,7 @@ namespace CodingClient
         public override void OnApplyTemplate()
         {
             base.OnApplyTemplate();
-            this.loadingAnimation = (Storyboard)GetTemplateChild("PART_LoadingAnimation");
+            this.loadingAnimation = (Storyboard)GetTemplateChild("loadingAnimation");
 
             if (this.loadingAnimation != null)
             {
@@ -124,14 +124,16 @@ namespace CodingClient
                     }
                 }
 
-                // Autoplay starts the storyboard directly, so AnimationState keeps its previous
-                // value.
+                // Autoplay starts the storyboard as Begin does, and AnimationState says so.
                 if (this.autoPlay)
+                {
+                    this.animationState = AnimationState.Playing;
                     this.loadingAnimation.Begin();
+                }
             }
 
-            this.layoutRoot = (Grid)GetTemplateChild("PART_LayoutRoot");
-            this.fadeAnimation = (Storyboard)GetTemplateChild("PART_Fade");
+            this.layoutRoot = (Grid)GetTemplateChild("layoutRoot");
+            this.fadeAnimation = (Storyboard)GetTemplateChild("fadeAnimation");
         }
 
         /// <summary>
