@@ -123,6 +123,8 @@ namespace CodingClient
         {
             UnsavedUndoableCommands.RemoveAll(state => state.OperationIndex <= operationIndex);
             UnsavedRedoableCommands.RemoveAll(state => state.OperationIndex <= operationIndex);
+
+            NotifyPropertyChanged("UnsavedCount");
         }
 
         #region ObservablePattern

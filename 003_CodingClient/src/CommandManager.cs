@@ -266,8 +266,8 @@ namespace CodingClient
                 // Indexes of saved question and modality states from both lists; Union drops an
                 // index found in both. Unlike the answer clear, the journal is cleared by these
                 // exact indexes rather than by the snapshot index.
-                IEnumerable<int> commandIndexes = savedUndoableCommands.Where(state => (state.Command.GetType().IsSubclassOf(typeof(ChangeModalityCommand)) || typeof(MetaChangeModalityCommand) == state.Command.GetType() || typeof(ChangeQuestionCommand) == state.Command.GetType())).Select(state => (state.OperationIndex));
-                IEnumerable<int> commandIndexes2 = savedRedoableCommands.Where(state => (state.Command.GetType().IsSubclassOf(typeof(ChangeModalityCommand)) || typeof(MetaChangeModalityCommand) == state.Command.GetType() || typeof(ChangeQuestionCommand) == state.Command.GetType())).Select(state => (state.OperationIndex));
+                IEnumerable<int> commandIndexes = savedUndoableCommands.Where(state => (state.Command.GetType().IsSubclassOf(typeof(ChangeModalityCommand)) || typeof(MetaChangeModalityCommand) == state.Command.GetType() || state.Command.GetType().IsSubclassOf(typeof(ChangeQuestionCommand)))).Select(state => (state.OperationIndex));
+                IEnumerable<int> commandIndexes2 = savedRedoableCommands.Where(state => (state.Command.GetType().IsSubclassOf(typeof(ChangeModalityCommand)) || typeof(MetaChangeModalityCommand) == state.Command.GetType() || state.Command.GetType().IsSubclassOf(typeof(ChangeQuestionCommand)))).Select(state => (state.OperationIndex));
                 // Call LocalCodingStore for removing the cleared elements from the local file
                 LocalCodingStore.Delete(commandIndexes.Union(commandIndexes2).ToList(), projectID);
                 #endregion _LOCAL_CODING
@@ -298,12 +298,14 @@ namespace CodingClient
         /// </summary>
         public int UnsavedCount(long projectID)
         {
-            CommandGroup group = GetCommandGroup(projectID);
-            if (null == group)
-                return 0;
+            lock (lockObject)
+            {
+                CommandGroup group = GetCommandGroup(projectID);
+                if (null == group)
+                    return 0;
 
-            return group.UnsavedUndoableCommands.Count + group.UnsavedRedoableCommands.Count;
-
+                return group.UnsavedUndoableCommands.Count + group.UnsavedRedoableCommands.Count;
+            }
         }
 
         /// <summary>
@@ -312,30 +314,39 @@ namespace CodingClient
         /// </summary>
         public int NetUnsavedCount(long projectID)
         {
-            CommandGroup group = GetCommandGroup(projectID);
-            if (null == group)
-                return 0;
+            lock (lockObject)
+            {
+                CommandGroup group = GetCommandGroup(projectID);
+                if (null == group)
+                    return 0;
 
-            return group.UnsavedUndoableCommands.Count + group.UnsavedRedoableCommands.Count;
+                return group.UnsavedUndoableCommands.Count + group.UnsavedRedoableCommands.Count;
+            }
         }
 
         public int UndoCount(long projectID)
         {
-            CommandGroup group = GetCommandGroup(projectID);
-            if (null == group)
-                return 0;
+            lock (lockObject)
+            {
+                CommandGroup group = GetCommandGroup(projectID);
+                if (null == group)
+                    return 0;
 
-            return group.UndoCount;
+                return group.UndoCount;
+            }
         }
 
         public int RedoCount(long projectID)
         {
-            // Unlike UndoCount, this does not create a group for an unknown project.
-            CommandGroup group = TryGetCommandGroup(projectID);
-            if (null == group)
-                return 0;
+            lock (lockObject)
+            {
+                // Unlike UndoCount, this does not create a group for an unknown project.
+                CommandGroup group = TryGetCommandGroup(projectID);
+                if (null == group)
+                    return 0;
 
-            return group.RedoCount;
+                return group.RedoCount;
+            }
         }
 
         /// <summary>
@@ -883,8 +894,8 @@ namespace CodingClient
 
                 List<ChangeQuestionCommand> netQuestionChanges = new List<ChangeQuestionCommand>();
                 // Result: every saveable question change from both lists once, in CommandID order.
-                // Commands present in both lists are not cancelled here.
-                netQuestionChanges.AddRange(loaded.Union(redone).ToList().Except(netQuestionChanges.Intersect(netQuestionChanges)).OrderBy(command => command.CommandID).ToList());
+                // Commands present in both lists cancel out.
+                netQuestionChanges.AddRange(loaded.Union(redone).ToList().Except(loaded.Intersect(redone)).OrderBy(command => command.CommandID).ToList());
 
                 XElement questionsElement = null;
                 List<int> handledCommandIDs = new List<int>();
@@ -1374,12 +1385,12 @@ namespace CodingClient
 
                     // Extract unsaved interviews
                     IEnumerable<XElement> ourDataCommands = lastSessionCommands.Elements()
-                        .Where(element => element.Name == "Command"
-                            || (element.Elements().Any(childElement => childElement.Name == "Command")
+                        .Where(element => (element.Name == "Command"
+                            || element.Elements().Any(childElement => childElement.Name == "Command"))
                             && null != element.Attribute("ProjectID")
                             && Convert.ToInt64(element.Attribute("ProjectID").Value) == projectID
                             && null != element.Attribute("SurveyID")
-                            && Convert.ToInt64(element.Attribute("SurveyID").Value) == surveyID)).ToList();
+                            && Convert.ToInt64(element.Attribute("SurveyID").Value) == surveyID).ToList();
 
                     handledModificationCommands = new List<long>();
                     for (int index = 0; index != ourDataCommands.Count(); index++)
