@@ -62,13 +62,18 @@ namespace CodingClient
                 int saveIndex = 0;
                 List<XElement> commandElements = null;
 
-                if (this.CanSave(ref commandElements, ref saveIndex))
+                // A pass takes its snapshot and writes it under _SyncFileWrite, so Dispose's last
+                // write cannot be overtaken by an older snapshot.
+                lock (this._SyncFileWrite)
                 {
-                    if (this.Save(commandElements))
+                    if (this.CanSave(ref commandElements, ref saveIndex))
                     {
-                        // Records the index captured with the snapshot, not the current one, so
-                        // changes made during the write are saved on the next pass.
-                        this._LastSaveIndex = saveIndex;
+                        if (this.Save(commandElements))
+                        {
+                            // Records the index captured with the snapshot, not the current one, so
+                            // changes made during the write are saved on the next pass.
+                            this._LastSaveIndex = saveIndex;
+                        }
                     }
                 }
 
@@ -375,12 +380,19 @@ namespace CodingClient
         public void Dispose()
         {
             // Ends the worker's wait at once, so the loop returns without another pass. A write
-            // already under way completes first.
+            // already under way completes first; then what is still pending is written here.
             this._CancelSaving.Set();
             this._SaveThread.CancelAsync();
 
-            lock (this._SyncRoot)
+            lock (this._SyncFileWrite)
             {
+                int saveIndex = 0;
+                List<XElement> commandElements = null;
+
+                if (this.CanSave(ref commandElements, ref saveIndex) && this.Save(commandElements))
+                {
+                    this._LastSaveIndex = saveIndex;
+                }
             }
         }
     }
