@@ -245,6 +245,7 @@ namespace CodingClient
                         info.Values.AddRange(commands);
                     }
 
+                    info.Success = true;
                 }
                 catch (Exception)
                 {
@@ -330,9 +331,9 @@ namespace CodingClient
                                     CodingStartDate = (project.Element("CodingStartDate") != null ? new System.DateTime((int)project.Element("CodingStartDate").Attribute("year"),
                                                                          (int)project.Element("CodingStartDate").Attribute("month"),
                                                                          (int)project.Element("CodingStartDate").Attribute("day")) : System.DateTime.Now),
-                                    CodingDueDate = (project.Element("CodingStartDate") != null ? new System.DateTime((int)project.Element("CodingStartDate").Attribute("year"),
-                                                                         (int)project.Element("CodingStartDate").Attribute("month"),
-                                                                         (int)project.Element("CodingStartDate").Attribute("day")) : System.DateTime.Now),
+                                    CodingDueDate = (project.Element("CodingDueDate") != null ? new System.DateTime((int)project.Element("CodingDueDate").Attribute("year"),
+                                                                         (int)project.Element("CodingDueDate").Attribute("month"),
+                                                                         (int)project.Element("CodingDueDate").Attribute("day")) : System.DateTime.Now),
                                     TargetQuestionID = (Int64)(from element in ((XElement)project.Element("Context")).Descendants("Question")
                                                                where (string)element.Attribute("Role") == "Target"
                                                                select element).First().Attribute("ID"),
@@ -551,7 +552,7 @@ namespace CodingClient
             {
                 // Only the first direct text node counts. Nested <text> children are handled as
                 // localised captions below.
-                XNode captionData = defaultShortCaptionElement.DescendantNodes().FirstOrDefault(node => node.NodeType == System.Xml.XmlNodeType.Text);
+                XNode captionData = defaultShortCaptionElement.Nodes().FirstOrDefault(node => node.NodeType == System.Xml.XmlNodeType.Text);
                 caption.ShortCaption = (null != captionData) ? ((XText)captionData).Value : string.Empty;
             }
             else
@@ -572,8 +573,8 @@ namespace CodingClient
                     select new ModalityCaption
                     {
                         // An unknown xml:lang abbreviation maps to -1, and the caption is stored
-                        // under that ID.
-                        LanguageID = MapLanguageAbbr(((string)shortCaptionText.Attribute(XNamespace.Xml + "lang")).Trim(), project),
+                        // under that ID; a text without xml:lang is in the default language.
+                        LanguageID = null != shortCaptionText.Attribute(XNamespace.Xml + "lang") ? MapLanguageAbbr(((string)shortCaptionText.Attribute(XNamespace.Xml + "lang")).Trim(), project) : project.DefaultLanguageID,
                         ShortCaption = shortCaptionText.Value
                     })
                 {
@@ -731,8 +732,8 @@ namespace CodingClient
                        select new QuestionCaption
                        {
                            // An unknown abbreviation yields -1, so such captions are stored under
-                           // -1.
-                           LanguageID = MapLanguageAbbr(((string)longCaptionText.Attribute(XNamespace.Xml + "lang")).Trim(), project),
+                           // -1; a text without xml:lang is in the default language.
+                           LanguageID = null != longCaptionText.Attribute(XNamespace.Xml + "lang") ? MapLanguageAbbr(((string)longCaptionText.Attribute(XNamespace.Xml + "lang")).Trim(), project) : project.DefaultLanguageID,
                            LongCaption = ProjectXMLConverter.StripHTML((longCaptionText.FirstNode).ToString())
                        })
                 {
@@ -776,7 +777,8 @@ namespace CodingClient
                         // Add localised captions
                         foreach (XElement localShortCaption in shortCaptionElement.Descendants("text"))
                         {
-                            Int64 localLanguageID = MapLanguageAbbr(((string)localShortCaption.Attribute(XNamespace.Xml + "lang")).Trim(), project);
+                            // A text without xml:lang is in the default language.
+                            Int64 localLanguageID = null != localShortCaption.Attribute(XNamespace.Xml + "lang") ? MapLanguageAbbr(((string)localShortCaption.Attribute(XNamespace.Xml + "lang")).Trim(), project) : project.DefaultLanguageID;
                             // Short captions in unknown languages are skipped here, unlike the
                             // long-caption case above.
                             if (-1 != localLanguageID)
