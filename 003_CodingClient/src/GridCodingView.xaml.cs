@@ -664,6 +664,16 @@ namespace CodingClient
                 GetAnswerPairsEx();
                 SetAnswerPairs();
 
+                // The filters' stored lists are carried over to the new pairs by their open
+                // answers; the code filter starts again from the new code list.
+                foreach (Question question in QuestionToFilteredAnswers.Keys.ToList())
+                {
+                    HashSet<Answer> openAnswers = new HashSet<Answer>(QuestionToFilteredAnswers[question].Select(pair => pair.OpenAnswer));
+                    QuestionToFilteredAnswers[question] = m_AllAnswerPairs.Where(pair => openAnswers.Contains(pair.OpenAnswer)).ToList();
+                }
+                FilterByClosedResponses();
+                ApplyFilters();
+
                 this.UpdateLayout();
 
                 if (showAlert)
@@ -1232,9 +1242,8 @@ namespace CodingClient
 
         private void PreparingCellForEdit_OpenDataGrid(object sender, DataGridPreparingCellForEditEventArgs e)
         {
-            // Preselects the last match in the editing text box. Display index 2 is the open-text
-            // column only when there is no loop-item column.
-            if (2 == e.Column.DisplayIndex && -1 != lastFoundPos)
+            // Preselects the last match in the editing text box of the open-text column.
+            if (OpenAnswerColIndex == e.Column.DisplayIndex && -1 != lastFoundPos)
             {
                 TextBox tbxCell = OpenDataGrid.Columns[OpenAnswerColIndex].
                                         GetCellContent((CodingAnswerPair)OpenDataGrid.SelectedItem) as TextBox;
@@ -1339,7 +1348,7 @@ namespace CodingClient
         {
             // The old match highlight is cleared when the search text differs from the last search
             // string.
-            if (-1 == lastSearchString.CompareTo(FindWhatText.Text)
+            if (0 != lastSearchString.CompareTo(FindWhatText.Text)
                 && -1 != lastFoundRow && lastFoundRow < ((PagedCollectionView)OpenDataGrid.ItemsSource).Count)
             {
                 RemoveAnySelection((CodingAnswerPair)((PagedCollectionView)OpenDataGrid.ItemsSource)[lastFoundRow]);
@@ -1493,7 +1502,7 @@ namespace CodingClient
                     0 != lastSearchString.Length &&
                     (lastSearchPos + lastSearchString.Length + (searchString.Length)) <= pair.OpenAnswer.First.Length)
                 {
-                    indexOfCurrentElement = lastSearchPos + lastSearchString.Length;
+                    indexOfCurrentElement = lastSearchPos;
                     bBeginAfterCurrentText = true;
                 }
                 else
@@ -1524,11 +1533,11 @@ namespace CodingClient
                 {
                     if ((indexOfCurrentElement + searchString.Length) <= curPair.OpenAnswer.First.Length)
                     {
-                        // On a resumed row, the start offset skips one further searchString length
-                        // past the previous match, so the same hit is not found again.
+                        // On a resumed row, the search starts at the end of the previous match, so
+                        // the same hit is not found again and a match right after it is.
                         int indexOf = curPair.OpenAnswer.First.IndexOf(
                             searchString,
-                            indexOfCurrentElement + (bBeginAfterCurrentText ? searchString.Length : 0),
+                            indexOfCurrentElement + (bBeginAfterCurrentText ? lastSearchString.Length : 0),
                             matchCase ? StringComparison.InvariantCulture : StringComparison.InvariantCultureIgnoreCase);
 
                         if (-1 != indexOf)
@@ -1833,6 +1842,8 @@ namespace CodingClient
         {
             // Focus is remembered so that CloseMessageArea can give it back.
             lastFocusedElement = FocusManager.GetFocusedElement() as FrameworkElement;
+            // Measured from the box's own corner, the move places it at pos.
+            dragLastPos = new Point(Canvas.GetLeft(MessageGridBorder), Canvas.GetTop(MessageGridBorder));
             PositionMessageArea(pos);
             MessageGridBorder.Opacity = 1.0;
             MessageGrid.Opacity = 1.0;
@@ -1906,7 +1917,8 @@ namespace CodingClient
 
         private void CellEditEnding_OpenDataGrid(object sender, DataGridCellEditEndingEventArgs e)
         {
-            if (OpenAnswerColIndex == e.Column.DisplayIndex)
+            // A cancelled edit (Escape) writes nothing back.
+            if (OpenAnswerColIndex == e.Column.DisplayIndex && DataGridEditAction.Commit == e.EditAction)
             {
                 TextBox tb = e.EditingElement as TextBox;
                 if (null != tb)
