@@ -123,6 +123,7 @@ namespace CodingClient {
             // Click_Okay detaches itself so one click is handled once. Each path that shows the OK
             // button attaches it again.
             this.WaitGridFadeOut.Begin();
+            this.WaitGridFadeOut.Completed -= new System.EventHandler(this.WaitGridFadeOut_Completed);
             this.WaitGridFadeOut.Completed += new System.EventHandler(this.WaitGridFadeOut_Completed);
             this.BtnOkay.Click -= new RoutedEventHandler(this.Click_Okay);
         }
@@ -175,6 +176,7 @@ namespace CodingClient {
         }
 
         private void client_GetCodingAgentsCompleted(object sender, GetCodingAgentsCompletedEventArgs1 e) {
+            ((PostCodingServiceClient)sender).CloseAsync();
             try {
                 if (null == e.Error) {
                     // A transport success can still carry a service error code, so both are
@@ -202,7 +204,15 @@ namespace CodingClient {
                     BtnOkay.Click += new RoutedEventHandler(Click_Okay);
                 }
             }
-            catch (Exception) {}
+            catch (Exception ex) {
+                WaitControl.Stop();
+                WaitControl.Opacity = 0;
+                TxtInfo.Text = Res.WaitErrorHistorySessionsViewPage + System.Environment.NewLine + ex.Message;
+                BtnOkay.Opacity = 1;
+                BtnOkay.Visibility = Visibility.Visible;
+                BtnOkay.Focus();
+                BtnOkay.Click += new RoutedEventHandler(Click_Okay);
+            }
         }
 
         private void MakeRequestsForAgentsHistory(List<long> agentIDs) {
@@ -236,8 +246,14 @@ namespace CodingClient {
                 GetSessionsInfo info = e.UserState as GetSessionsInfo;
                 ManualResetEvent finished = new ManualResetEvent(false);
                 if (null == e.Error) {
+                    if (SyvonixFieldAPIErrors.eNO_ERROR != e.Result.eSyvonixFieldAPIError) {
+                        lock (_LockCodingSessions) {
+                            info.Success = false;
+                            info.Errors.Add(((App)Application.Current).GetErrorMessage(e.Result.eSyvonixFieldAPIError, e.Result.SyvonixFaultInfo));
+                        }
+                    }
                     // A null or empty XML result adds no sessions and is not treated as an error.
-                    if (!string.IsNullOrEmpty(e.Result.XML)) {
+                    else if (!string.IsNullOrEmpty(e.Result.XML)) {
                         XMLToObjectWorkerTaskInfo<Session> taskInfo = new XMLToObjectWorkerTaskInfo<Session>();
                         taskInfo.XML = e.Result.XML;
                         taskInfo.Handle = finished;
@@ -267,12 +283,19 @@ namespace CodingClient {
                     }
                 }
             }
-            catch (Exception) {
+            catch (Exception ex) {
+                lock (_LockCodingSessions) {
+                    GetSessionsInfo info = e.UserState as GetSessionsInfo;
+                    info.Success = false;
+                    info.Errors.Add(ex.Message);
+                }
             }
             finally {
                 // The decrement sits in finally so every response counts down, even one that
-                // failed or threw. If one were skipped, the monitor would wait forever.
-                Interlocked.Decrement(ref _CodingSessionsCount);
+                // failed or threw. If one were skipped, the monitor would wait forever. The last
+                // response closes the client that sent them all.
+                if (0 == Interlocked.Decrement(ref _CodingSessionsCount))
+                    ((PostCodingServiceClient)sender).CloseAsync();
             }
         }
 
@@ -317,6 +340,7 @@ namespace CodingClient {
 
                     this.SetGrouping();
 
+                    this.WaitGridFadeOut.Completed -= new System.EventHandler(this.WaitGridFadeOut_Completed);
                     this.WaitGridFadeOut.Completed += new System.EventHandler(this.WaitGridFadeOut_Completed);
                     this.WaitGridFadeOut.Begin();
                 }
@@ -430,6 +454,14 @@ namespace CodingClient {
                             taskInfo._project = _CurrentProject;
                             taskInfo.ErrorInfo.Remove(0, taskInfo.ErrorInfo.Length);
                             ProjectXMLConverter.ParseCommands(taskInfo);
+                            if (!taskInfo.Success) {
+                                WaitControl.Opacity = 0;
+                                BtnOkay.Opacity = 1;
+                                BtnOkay.Visibility = Visibility.Visible;
+                                BtnOkay.Click += new RoutedEventHandler(Click_Okay);
+                                TxtInfo.Text = Res.ErrorParsingCodingCommands;
+                                return;
+                            }
 
                             ProjectStateInfo projectInfo = ((App)Application.Current).GetProjectStateInfo(_CurrentProject.ProjectID);
 
