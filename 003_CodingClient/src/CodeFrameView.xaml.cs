@@ -585,7 +585,7 @@ namespace CodingClient
             if (typeof(System.Windows.Controls.TextBox) != e.OriginalSource.GetType())
             {
                 // Deletes...
-                if (Key.Delete == e.Key && (Keyboard.Modifiers & ModifierKeys.None) == ModifierKeys.None && -1 != (sender as DataGrid).SelectedIndex)
+                if (Key.Delete == e.Key && Keyboard.Modifiers == ModifierKeys.None && -1 != (sender as DataGrid).SelectedIndex)
                 {
                     DeleteSelectedModality();
                 }

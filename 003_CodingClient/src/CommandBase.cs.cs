@@ -42,10 +42,9 @@ namespace CodingClient
 
         public CommandBase()
         {
-            // Reading the counter after incrementing it is not atomic, so two constructors running
-            // at once could get the same ID.
-            Interlocked.Increment(ref _commandIDBase);
-            Interlocked.Exchange(ref _CommandID, _commandIDBase);
+            // The ID is the value the increment returns, so two constructors running at once get
+            // different IDs.
+            _CommandID = Interlocked.Increment(ref _commandIDBase);
         }
 
         #region ICommandBase Members

@@ -13,6 +13,8 @@ namespace CodingClient
             {
                 if (value != _Answer)
                 {
+                    if (null != _Answer)
+                        _Answer.PropertyChanged -= new PropertyChangedEventHandler(_Answer_PropertyChanged);
                     _Answer = value;
                     _Answer.PropertyChanged += new PropertyChangedEventHandler(_Answer_PropertyChanged);
                     

@@ -35,8 +35,7 @@ namespace CodingClient
             Captions = new Dictionary<long, ModalityCaption>();
             // The field is assigned directly rather than through the setter, because no listener
             // can be attached during construction.
-            System.Threading.Interlocked.Decrement(ref _modalityIDSeed);
-            System.Threading.Interlocked.Exchange(ref _ModalityID, _modalityIDSeed); // do not invoke notification handlers (PropertyChanged?) here yet!
+            _ModalityID = System.Threading.Interlocked.Decrement(ref _modalityIDSeed); // do not invoke notification handlers (PropertyChanged?) here yet!
         }
 
         /// <summary>

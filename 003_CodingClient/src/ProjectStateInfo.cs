@@ -479,7 +479,11 @@ namespace CodingClient
     {
         public int Compare(TargetModality left, TargetModality right)
         {
-            if (left.Order >= right.Order)
+            if (left.Order == right.Order)
+            {
+                return 0;
+            }
+            else if (left.Order > right.Order)
             {
                 return 1;
             }

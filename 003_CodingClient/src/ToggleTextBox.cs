@@ -69,8 +69,8 @@ namespace CodingClient
 
         private bool IsTitleCase(string source)
         {
-            // Only spaces and periods split words here, while ToTitleCase splits on \w+, so
-            // "Don't" passes this check but ToTitleCase yields "Don'T".
+            // Only spaces and periods split words here; ToTitleCase keeps an apostrophe inside a
+            // word, so "don't" becomes "Don't", which passes this check.
             foreach (string parts in source.Split(' ', '.'))
             {
                 if (0 < parts.Length)
@@ -105,7 +105,7 @@ namespace CodingClient
         {
             // "hELLO wORLD" becomes "Hello World"; separators between word runs are kept as they
             // are.
-            return Regex.Replace(source, @"\w+", m =>
+            return Regex.Replace(source, @"\w+(?:'\w+)*", m =>
                 {
                     string token = m.Value;
                     return char.ToUpper(token[0]) + token.Substring(1, token.Length - 1).ToLower();

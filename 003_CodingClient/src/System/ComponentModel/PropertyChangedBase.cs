@@ -22,11 +22,15 @@ namespace System.ComponentModel
             {
                 PropertyChangedEventArgs args;
                 // The args are cached per property name in a static dictionary, so all instances
-                // share one args object for each name.
-                if (!_argumentInstances.TryGetValue(propertyName, out args))
+                // share one args object for each name; the dictionary is locked, as any thread
+                // may raise a change.
+                lock (_argumentInstances)
                 {
-                    args = new PropertyChangedEventArgs(propertyName);
-                    _argumentInstances[propertyName] = args;
+                    if (!_argumentInstances.TryGetValue(propertyName, out args))
+                    {
+                        args = new PropertyChangedEventArgs(propertyName);
+                        _argumentInstances[propertyName] = args;
+                    }
                 }
 
                 // Handlers run through the dispatcher and may run after this method returns.
