@@ -318,8 +318,11 @@ namespace CodingClient
             }
 
             CommandMgr.Initialise(new Uri(ServiceURI).Host, CodingSettings.Current.UserID);
-            ProjectXMLConverter.ParseProjects(e.Result.XML);
-            ProjectXMLConverter.ParseRoles(e.Result.XML);
+            if (!ProjectXMLConverter.ParseProjects(e.Result.XML) || !ProjectXMLConverter.ParseRoles(e.Result.XML))
+            {
+                callback(false, Res.ErrorGetAgentCodingProjects);
+                return;
+            }
 
             XElement lastSessionCommands = CommandMgr.GetUnsavedCommandsFromLastSession();
             if (CommandMgr.HasSavableCommandsFromLastSession(lastSessionCommands))

@@ -300,8 +300,8 @@ namespace CodingClient
             }
         }
 
-        // This method is not running in a thread
-        public static void ParseProjects(string xmlContent)
+        // This method is not running in a thread; false when the projects could not be read
+        public static bool ParseProjects(string xmlContent)
         {
             lock (lockInterviewsObject)
             {
@@ -354,18 +354,19 @@ namespace CodingClient
                         ((App)App.Current).ProjectInfo.Add(projectInfo);
                         ((App)App.Current).Projects.Add(project);
                     }
+                    return true;
                 }
                 catch (Exception)
                 {
-
+                    return false;
                 }
             }
         }
 
-        public static void ParseRoles(string xmlContent)
+        public static bool ParseRoles(string xmlContent)
         {
             // Must run after ParseAgents, because the roles are attached to an agent that is
-            // already loaded.
+            // already loaded. False when the roles could not be read.
             lock (lockInterviewsObject)
             {
 
@@ -391,10 +392,11 @@ namespace CodingClient
                             }
                         }
                     }
+                    return true;
                 }
                 catch (Exception)
                 {
-
+                    return false;
                 }
             }
         }
