@@ -773,8 +773,8 @@ namespace CodingClient
                     // This should exist if long caption exists
                     if (null != currentCaption)
                     {
-                        // Default language short caption
-                        currentCaption.ShortCaption = (shortCaptionElement.FirstNode).ToString();
+                        // Default language short caption: the element's own text, not a localised child
+                        currentCaption.ShortCaption = shortCaptionElement.FirstNode is XText ? (shortCaptionElement.FirstNode).ToString() : string.Empty;
 
                         // Add localised captions
                         foreach (XElement localShortCaption in shortCaptionElement.Descendants("text"))
