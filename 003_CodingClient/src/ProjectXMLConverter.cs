@@ -575,8 +575,8 @@ namespace CodingClient
                     select new ModalityCaption
                     {
                         // An unknown xml:lang abbreviation maps to -1, and the caption is stored
-                        // under that ID; a text without xml:lang is in the default language.
-                        LanguageID = null != shortCaptionText.Attribute(XNamespace.Xml + "lang") ? MapLanguageAbbr(((string)shortCaptionText.Attribute(XNamespace.Xml + "lang")).Trim(), project) : project.DefaultLanguageID,
+                        // under that ID.
+                        LanguageID = MapLanguageAbbr((string)shortCaptionText.Attribute(XNamespace.Xml + "lang"), project),
                         ShortCaption = shortCaptionText.Value
                     })
                 {
@@ -734,8 +734,8 @@ namespace CodingClient
                        select new QuestionCaption
                        {
                            // An unknown abbreviation yields -1, so such captions are stored under
-                           // -1; a text without xml:lang is in the default language.
-                           LanguageID = null != longCaptionText.Attribute(XNamespace.Xml + "lang") ? MapLanguageAbbr(((string)longCaptionText.Attribute(XNamespace.Xml + "lang")).Trim(), project) : project.DefaultLanguageID,
+                           // -1.
+                           LanguageID = MapLanguageAbbr((string)longCaptionText.Attribute(XNamespace.Xml + "lang"), project),
                            LongCaption = ProjectXMLConverter.StripHTML((longCaptionText.FirstNode).ToString())
                        })
                 {
@@ -779,8 +779,7 @@ namespace CodingClient
                         // Add localised captions
                         foreach (XElement localShortCaption in shortCaptionElement.Descendants("text"))
                         {
-                            // A text without xml:lang is in the default language.
-                            Int64 localLanguageID = null != localShortCaption.Attribute(XNamespace.Xml + "lang") ? MapLanguageAbbr(((string)localShortCaption.Attribute(XNamespace.Xml + "lang")).Trim(), project) : project.DefaultLanguageID;
+                            Int64 localLanguageID = MapLanguageAbbr((string)localShortCaption.Attribute(XNamespace.Xml + "lang"), project);
                             // Short captions in unknown languages are skipped here, unlike the
                             // long-caption case above.
                             if (-1 != localLanguageID)
@@ -978,8 +977,10 @@ namespace CodingClient
         // to the uniform internal language id
         private static Int64 MapLanguageAbbr(string abbr, Project project)
         {
-            // Case-insensitive abbreviation match; -1 means no matching language.
-            Language language = project.Languages.FirstOrDefault(lang => lang.Abbreviation.ToUpper() == abbr.ToUpper());
+            // Case-insensitive abbreviation match; -1 means no matching language. A caption text
+            // without xml:lang (null) is in the default language.
+            if (null == abbr) return project.DefaultLanguageID;
+            Language language = project.Languages.FirstOrDefault(lang => lang.Abbreviation.ToUpper() == abbr.Trim().ToUpper());
             if (null == language) return -1;
             return language.LanguageID;
         }
