@@ -8,7 +8,7 @@ namespace BraroVex {
     /// TypeLibrary Import Interface IQuestions
     /// </summary>
     [Guid("F435D24D-0D60-4D55-8EB7-34E447393B95")]
-    [TypeLibType(((short)(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComImport()]
     public interface IQuestions : System.Collections.IEnumerable {
         

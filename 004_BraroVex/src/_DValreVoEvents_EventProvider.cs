@@ -18,13 +18,12 @@ internal sealed class _DValreVoEvents_EventProvider :
         // Get the connection point.
         System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
 
-        // Identifies the outgoing event interface whose connection point is requested; the Guid
-        // byte-array constructor requires exactly 16 bytes.
-        Guid g = new Guid(new byte[] { 48, 216, 171, 195, 2, 48, 118, 68, 153, 50, 194, 102, 73, 2, 195, 140 });
+        // Identifies the outgoing event interface whose connection point is requested.
+        Guid g = typeof(_DValreVoEvents).GUID;
 
 
         ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref g, out tmpConnectionPoint);
-        m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmpConnectionPoint;
+        m_ConnectionPoint = tmpConnectionPoint;
 
         // Create a list to store the event sinks.
         m_aEventSinkHelpers = new System.Collections.ArrayList();
