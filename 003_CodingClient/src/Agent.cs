@@ -61,23 +61,23 @@ namespace CodingClient
 
             #endregion
 
-            Agent t = obj as Agent;
+            Agent other = obj as Agent;
             // The first key is the first name, or the last name when the first name is empty. The
             // second key is the last name only when both names are set. So ""/"Lee" sorts beside
             // an agent whose first name is "Lee".
-            string o = ((t.FirstName.Length > 0) ? t.FirstName : t.LastName);
-            string s = ((FirstName.Length > 0) ? FirstName : LastName);
-            string os = ((t.FirstName.Length > 0) && (t.LastName.Length > 0) ? t.LastName : String.Empty);
-            string ss = ((FirstName.Length > 0) && (LastName.Length > 0) ? LastName : String.Empty);
+            string otherFirstKey = ((other.FirstName.Length > 0) ? other.FirstName : other.LastName);
+            string thisFirstKey = ((FirstName.Length > 0) ? FirstName : LastName);
+            string otherSecondKey = ((other.FirstName.Length > 0) && (other.LastName.Length > 0) ? other.LastName : String.Empty);
+            string thisSecondKey = ((FirstName.Length > 0) && (LastName.Length > 0) ? LastName : String.Empty);
 
-            if (0 > String.Compare(s, o))
+            if (0 > String.Compare(thisFirstKey, otherFirstKey))
                 return -1;
             else
-                if (String.Compare(s, o) == 0)
-                    if (0 > String.Compare(ss, os))
+                if (String.Compare(thisFirstKey, otherFirstKey) == 0)
+                    if (0 > String.Compare(thisSecondKey, otherSecondKey))
                         return -1;
                     else
-                        if (ss == os)
+                        if (thisSecondKey == otherSecondKey)
                             return 0;
                         else
                             return 1;

@@ -151,91 +151,91 @@ namespace CodingClient {
             get { return _FontSize09; }
             // Setters are private, so sizes change only through the GoTo methods, and each raises
             // an event only on a real change.
-            private set { if (value != this._FontSize09) { this._FontSize09 = (double)value; NotifyPropertyChanged("FontSize09"); } }
+            private set { if (value != this._FontSize09) { this._FontSize09 = value; NotifyPropertyChanged("FontSize09"); } }
         }
         public double FontSize10 {
             get { return _FontSize10; }
-            private set { if (value != this._FontSize10) { this._FontSize10 = (double)value; NotifyPropertyChanged("FontSize10"); } }
+            private set { if (value != this._FontSize10) { this._FontSize10 = value; NotifyPropertyChanged("FontSize10"); } }
         }
 
         public double FontSize11 {
             get { return _FontSize11; }
-            private set { if (value != this._FontSize11) { this._FontSize11 = (double)value; NotifyPropertyChanged("FontSize11"); } }
+            private set { if (value != this._FontSize11) { this._FontSize11 = value; NotifyPropertyChanged("FontSize11"); } }
         }
 
         public double FontSize12 {
             get { return _FontSize12; }
-            private set { if (value != this._FontSize12) { this._FontSize12 = (double)value; NotifyPropertyChanged("FontSize12"); } }
+            private set { if (value != this._FontSize12) { this._FontSize12 = value; NotifyPropertyChanged("FontSize12"); } }
         }
 
         public double FontSize13 {
             get { return _FontSize13; }
-            private set { if (value != this._FontSize13) { this._FontSize13 = (double)value; NotifyPropertyChanged("FontSize13"); } }
+            private set { if (value != this._FontSize13) { this._FontSize13 = value; NotifyPropertyChanged("FontSize13"); } }
         }
 
         public double FontSize14 {
             get { return _FontSize14; }
-            private set { if (value != this._FontSize14) { this._FontSize14 = (double)value; NotifyPropertyChanged("FontSize14"); } }
+            private set { if (value != this._FontSize14) { this._FontSize14 = value; NotifyPropertyChanged("FontSize14"); } }
         }
 
         public double FontSize16 {
             get { return _FontSize16; }
-            private set { if (value != this._FontSize16) { this._FontSize16 = (double)value; NotifyPropertyChanged("FontSize16"); } }
+            private set { if (value != this._FontSize16) { this._FontSize16 = value; NotifyPropertyChanged("FontSize16"); } }
         }
 
         public double FontSize18 {
             get { return _FontSize18; }
-            private set { if (value != this._FontSize18) { this._FontSize18 = (double)value; NotifyPropertyChanged("FontSize18"); } }
+            private set { if (value != this._FontSize18) { this._FontSize18 = value; NotifyPropertyChanged("FontSize18"); } }
         }
 
         public double FontSize32 {
             get { return _FontSize32; }
-            private set { if (value != this._FontSize32) { this._FontSize32 = (double)value; NotifyPropertyChanged("FontSize32"); } }
+            private set { if (value != this._FontSize32) { this._FontSize32 = value; NotifyPropertyChanged("FontSize32"); } }
         }
 
         public double ExclusiveComboWidth {
             get { return _ExclusiveComboWidth; }
-            private set { if (value != this._ExclusiveComboWidth) { this._ExclusiveComboWidth = (double)value; NotifyPropertyChanged("ExclusiveComboWidth"); } }
+            private set { if (value != this._ExclusiveComboWidth) { this._ExclusiveComboWidth = value; NotifyPropertyChanged("ExclusiveComboWidth"); } }
         }
 
         public double ExclusiveComboHeight {
             get { return _ExclusiveComboHeight; }
-            private set { if (value != this._ExclusiveComboHeight) { this._ExclusiveComboHeight = (double)value; NotifyPropertyChanged("ExclusiveComboHeight"); } }
+            private set { if (value != this._ExclusiveComboHeight) { this._ExclusiveComboHeight = value; NotifyPropertyChanged("ExclusiveComboHeight"); } }
         }
 
         public double ComboHeight {
             get { return _ComboHeight; }
-            private set { if (value != this._ComboHeight) { this._ComboHeight = (double)value; NotifyPropertyChanged("ComboHeight"); } }
+            private set { if (value != this._ComboHeight) { this._ComboHeight = value; NotifyPropertyChanged("ComboHeight"); } }
         }
 
         public double ButtonHeight {
             get { return _ButtonHeight; }
-            private set { if (value != this._ButtonHeight) { this._ButtonHeight = (double)value; NotifyPropertyChanged("ButtonHeight"); } }
+            private set { if (value != this._ButtonHeight) { this._ButtonHeight = value; NotifyPropertyChanged("ButtonHeight"); } }
         }
 
         public double ButtonWidth {
             get { return _ButtonWidth; }
-            private set { if (value != this._ButtonWidth) { this._ButtonWidth = (double)value; NotifyPropertyChanged("ButtonWidth"); } }
+            private set { if (value != this._ButtonWidth) { this._ButtonWidth = value; NotifyPropertyChanged("ButtonWidth"); } }
         }
 
         public double WideButtonWidth {
             get { return _WideButtonWidth; }
-            private set { if (value != this._WideButtonWidth) { this._WideButtonWidth = (double)value; NotifyPropertyChanged("WideButtonWidth"); } }
+            private set { if (value != this._WideButtonWidth) { this._WideButtonWidth = value; NotifyPropertyChanged("WideButtonWidth"); } }
         }
 
         public double VeryWideButtonWidth {
             get { return _VeryWideButtonWidth; }
-            private set { if (value != this._VeryWideButtonWidth) { this._VeryWideButtonWidth = (double)value; NotifyPropertyChanged("VeryWideButtonWidth"); } }
+            private set { if (value != this._VeryWideButtonWidth) { this._VeryWideButtonWidth = value; NotifyPropertyChanged("VeryWideButtonWidth"); } }
         }
 
         public double SquareButtonWidth {
             get { return _SquareButtonWidth; }
-            private set { if (value != this._SquareButtonWidth) { this._SquareButtonWidth = (double)value; NotifyPropertyChanged("SquareButtonWidth"); } }
+            private set { if (value != this._SquareButtonWidth) { this._SquareButtonWidth = value; NotifyPropertyChanged("SquareButtonWidth"); } }
         }
 
         public double SquareButtonHeight {
             get { return _SquareButtonHeight; }
-            private set { if (value != this._SquareButtonHeight) { this._SquareButtonHeight = (double)value; NotifyPropertyChanged("SquareButtonHeight"); } }
+            private set { if (value != this._SquareButtonHeight) { this._SquareButtonHeight = value; NotifyPropertyChanged("SquareButtonHeight"); } }
         }
         #endregion
 

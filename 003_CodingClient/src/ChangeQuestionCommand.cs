@@ -18,12 +18,12 @@ namespace CodingClient
             var merged = MergeSurface(left, right);
             // Both questions need a Modalities element, and every modality ID must parse as Int32.
             // If right repeats a missing ID, only its first occurrence is added.
-            foreach (var rightModalityElement in ((XElement)right.Element("Modalities")).Elements("Modality"))
+            foreach (var rightModalityElement in right.Element("Modalities").Elements("Modality"))
             {
                 //if left and right don't have the same modality add the right modality to the left
-                if (((XElement)merged.Element("Modalities")).Elements().FirstOrDefault(m => Convert.ToInt32(m.Attribute("ID").Value) == Convert.ToInt32(rightModalityElement.Attribute("ID").Value)) == null)
+                if (merged.Element("Modalities").Elements().FirstOrDefault(m => Convert.ToInt32(m.Attribute("ID").Value) == Convert.ToInt32(rightModalityElement.Attribute("ID").Value)) == null)
                 {
-                    ((XElement)merged.Element("Modalities")).Add(new XElement(rightModalityElement));
+                    merged.Element("Modalities").Add(new XElement(rightModalityElement));
                 }
             }
 
@@ -36,13 +36,13 @@ namespace CodingClient
         public static XElement MergeFromFrozen(XElement left, XElement right)
         {
             var merged = MergeSurface(left, right);
-            foreach (var rightModalityElement in ((XElement)right.Element("Modalities")).Elements("Modality"))
+            foreach (var rightModalityElement in right.Element("Modalities").Elements("Modality"))
             {
-                XElement existing = ((XElement)merged.Element("Modalities")).Elements().FirstOrDefault(m => Convert.ToInt32(m.Attribute("ID").Value) == Convert.ToInt32(rightModalityElement.Attribute("ID").Value));
+                XElement existing = merged.Element("Modalities").Elements().FirstOrDefault(m => Convert.ToInt32(m.Attribute("ID").Value) == Convert.ToInt32(rightModalityElement.Attribute("ID").Value));
                 //if left and right don't have the same modality add the right modality to the left
                 if (existing == null)
                 {
-                    ((XElement)merged.Element("Modalities")).Add(new XElement(rightModalityElement));
+                    merged.Element("Modalities").Add(new XElement(rightModalityElement));
                 }
                 else 
                 {

@@ -464,9 +464,9 @@ namespace CodingClient
                     DependencyObject child = VisualTreeHelper.GetChild(parent, i);
                     if (child.GetType() != type)
                     {
-                        DependencyObject obj = GetDescendantObject(child, type);
-                        if (obj != null)
-                            return obj;
+                        DependencyObject descendant = GetDescendantObject(child, type);
+                        if (descendant != null)
+                            return descendant;
                     }
                 }
             }
@@ -611,12 +611,12 @@ namespace CodingClient
             // The implicit code is this modality's 1-based rank among the undeleted modalities
             // with a smaller Order. With 12 undeleted modalities, the third one gets "03".
             // Modalities with equal Order get the same rank.
-            int n = modality.Question.Modalities.Count(m => m.Order < modality.Order && !m.IsDeleted) + 1;
-            var iString = n.ToString();
+            int rank = modality.Question.Modalities.Count(m => m.Order < modality.Order && !m.IsDeleted) + 1;
+            var rankString = rank.ToString();
             // Pass the count when many codes are computed in one pass, so each call does not
             // recount the question's modalities.
             var count = undeletedModalityCount ?? modality.Question.Modalities.Count(m => !m.IsDeleted);
-            return iString.PadLeft(count.ToString().Length, '0');
+            return rankString.PadLeft(count.ToString().Length, '0');
         }
 
         public static string GetEntryCodesString(ObservableCollection<string> values)
@@ -1049,8 +1049,7 @@ namespace CodingClient
             // literal, so it is excluded.
             foreach (var fi in enumType.GetFields().Where(field => field.IsLiteral))
             {
-                var val = fi.GetValue(enumType);
-                enumValList.Add(val);
+                enumValList.Add(fi.GetValue(enumType));
             }
 
             return enumValList.ToArray();

@@ -227,7 +227,7 @@ namespace CodingClient
                 case App.eViews.eCodingView:
                     m_CurrentProjectInfo.RemapTargetModalitiesIsEditableProperty(true);
                     (((Application.Current as App).GetPage(App.eViews.eCodingView)) as CodingView).PreSwitchFromCodeFrameView();
-                    NavigationHelper.Navigate(new FadeTransition(System.TimeSpan.FromSeconds(0.4)), (int)App.eViews.eCodingView, (int)App.eViews.eCodeFrameView);
+                    NavigationHelper.Navigate(new FadeTransition(GlobalConstants.FADE_TRANSITION_TIME), (int)App.eViews.eCodingView, (int)App.eViews.eCodeFrameView);
                     break;
                 case App.eViews.eGridCodingView:
                     m_CurrentProjectInfo.RemapTargetModalitiesIsEditableProperty(true);

@@ -45,8 +45,8 @@ namespace CodingClient
                 // Codes are separated by ';' and empty entries are dropped, so "1;;3" formats the
                 // codes "1" and "3".
                 case DataType.QT_CLOSED:
-                    ObservableCollection<string> before = source.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToObservableCollection<string>() ;
-                    return StaticUtilities.GetEntryCodesString(before);
+                    ObservableCollection<string> modalityIDs = source.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries).ToObservableCollection<string>() ;
+                    return StaticUtilities.GetEntryCodesString(modalityIDs);
                 case DataType.QT_DATE:
                     {
                         // Dates are stored as OLE Automation numbers written in en-US form. For

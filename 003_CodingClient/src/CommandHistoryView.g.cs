@@ -162,25 +162,25 @@ namespace CodingClient {
             // Package up the Command and create CommandUnits
             foreach (Command command in threadInfo.Commands)
             {
-                Answer targetAnswer = null;
                 Answer openAnswer = null;
+                Answer closedAnswer = null;
 
                 Interview interview;
                 if (threadInfo.Project.Interviews.TryGetValue(command.InterviewID, out interview))
                 {
-                    targetAnswer = interview.Answers.FirstOrDefault(λ => λ.QuestionID == threadInfo.Project.SourceQuestionID && StaticUtilities.CompareLists(command.Keys, λ.Keys));
-                    openAnswer = interview.Answers.FirstOrDefault(λ => λ.QuestionID == threadInfo.Project.TargetQuestionID && StaticUtilities.CompareLists(command.Keys, λ.Keys));
-                    if (openAnswer == null)
+                    openAnswer = interview.Answers.FirstOrDefault(λ => λ.QuestionID == threadInfo.Project.SourceQuestionID && StaticUtilities.CompareLists(command.Keys, λ.Keys));
+                    closedAnswer = interview.Answers.FirstOrDefault(λ => λ.QuestionID == threadInfo.Project.TargetQuestionID && StaticUtilities.CompareLists(command.Keys, λ.Keys));
+                    if (closedAnswer == null)
                     {
-                        openAnswer = new Answer();
-                        openAnswer.Interview = interview;
-                        openAnswer.Keys.AddRange(command.Keys);
-                        openAnswer.QuestionID = threadInfo.Project.TargetQuestionID;
-                        openAnswer.Question = threadInfo.Project.TargetQuestion;
+                        closedAnswer = new Answer();
+                        closedAnswer.Interview = interview;
+                        closedAnswer.Keys.AddRange(command.Keys);
+                        closedAnswer.QuestionID = threadInfo.Project.TargetQuestionID;
+                        closedAnswer.Question = threadInfo.Project.TargetQuestion;
                     }
                 }
 
-                threadInfo.CommandUnits.Add(new CommandUnit(command, targetAnswer, openAnswer));
+                threadInfo.CommandUnits.Add(new CommandUnit(command, openAnswer, closedAnswer));
             }
 
             threadInfo.FinishedEvent.Set();
@@ -191,8 +191,8 @@ namespace CodingClient {
             ((App.Current as App).GetPage(App.eViews.eCodingView) as CodingView).PreSwitchFromCodingHistoryView();
             FlawlessCode.Navigation.NavigationHelper.Navigate(
                 new FlawlessCode.Navigation.Transitions.FadeTransition(GlobalConstants.FADE_TRANSITION_TIME),
-                2,
-                4);
+                (int)App.eViews.eCodingView,
+                (int)App.eViews.eCommandHistoryView);
         }
 
         private void Click_Undo(object sender, RoutedEventArgs e)

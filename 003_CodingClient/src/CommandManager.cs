@@ -957,9 +957,9 @@ namespace CodingClient
                 }
                 List<ChangeModalityCommand> netloaded = new List<ChangeModalityCommand>();
                 netloaded.AddRange(net_loaded);
-                foreach (MetaChangeModalityCommand mudd in loaded)
+                foreach (MetaChangeModalityCommand metaCommand in loaded)
                 {
-                    netloaded.AddRange(mudd.Commands.Cast<ChangeModalityCommand>());
+                    netloaded.AddRange(metaCommand.Commands.Cast<ChangeModalityCommand>());
                 }
 
                 List<ChangeModalityCommand> net_redone = new List<ChangeModalityCommand>();
@@ -975,14 +975,14 @@ namespace CodingClient
                 {
                     if (stateTransition.Command.IsSaveable() && typeof(MetaChangeModalityCommand) == stateTransition.Command.GetType())
                     {
-                        redone.Add((CommandBase)stateTransition.Command);
+                        redone.Add(stateTransition.Command);
                     }
                 }
                 List<ChangeModalityCommand> netredone = new List<ChangeModalityCommand>();
                 netredone.AddRange(net_redone);
-                foreach (MetaChangeModalityCommand mudd in redone)
+                foreach (MetaChangeModalityCommand metaCommand in redone)
                 {
-                    netredone.AddRange(mudd.Commands.Cast<ChangeModalityCommand>());
+                    netredone.AddRange(metaCommand.Commands.Cast<ChangeModalityCommand>());
                 }
 
                 // Separate add and delete
@@ -1254,9 +1254,7 @@ namespace CodingClient
         {
             lock (lockObject)
             {
-                XElement lastSessionCommands = LocalCodingStore.Read();
-
-                return lastSessionCommands;
+                return LocalCodingStore.Read();
             }
         }
 
@@ -1486,11 +1484,11 @@ namespace CodingClient
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// Raises only when b is true, which lets callers announce a property conditionally.
+        /// Raises only when condition is true, which lets callers announce a property conditionally.
         /// </summary>
-        private void NotifyPropertyChanged(bool b, string propertyName)
+        private void NotifyPropertyChanged(bool condition, string propertyName)
         {
-            if (b)
+            if (condition)
             {
                 NotifyPropertyChanged(propertyName);
             }

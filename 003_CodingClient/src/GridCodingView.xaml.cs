@@ -253,8 +253,8 @@ namespace CodingClient
             ((CodingView)((App)App.Current).GetPage(App.eViews.eCodingView)).PreSwitchFromGridCodingView();
 
             NavigationHelper.Navigate(new FadeTransition(GlobalConstants.FADE_TRANSITION_TIME),
-                    2,
-                    3);
+                    (int)App.eViews.eCodingView,
+                    (int)App.eViews.eGridCodingView);
         }
 
         /// <summary>
@@ -1950,7 +1950,7 @@ namespace CodingClient
             MetaCodeInterviewsMemento memento, bool fromUndo)
         {
             MetaCodeInterviewsMemento myMem
-                = memento as MetaCodeInterviewsMemento;
+                = memento;
 
             ProjectStateInfo projectInfo =
                 ((App)App.Current).GetProjectStateInfo(CodingSettings.Current.CurrentProjectID);
@@ -2074,12 +2074,12 @@ namespace CodingClient
             ProjectStateInfo projectInfo = ((App)App.Current).GetProjectStateInfo(project.ProjectID);
 
             List<Answer> origAnswers = new List<Answer>();
-            List<Answer> cloneAnswers = new List<Answer>();
+            List<Answer> liveAnswers = new List<Answer>();
             MetaCodeInterviewsCmd deselectManyCmd = new MetaCodeInterviewsCmd(CodingSettings.Current.CurrentProjectID, CodingSettings.Current.CurrentSurveyID);
             foreach (CodingAnswerPair pair in OpenDataGrid.SelectedItems)
             {
                 origAnswers.Add(pair.ClosedAnswer.Clone());
-                cloneAnswers.Add(pair.ClosedAnswer);
+                liveAnswers.Add(pair.ClosedAnswer);
                 foreach (string modalityID in pair.ClosedAnswer.Values)
                 {
                     SingleCodeCommand singleCodeCmd =
@@ -2094,10 +2094,10 @@ namespace CodingClient
                 }
             }
 
-            if (0 < deselectManyCmd.Commands.Count && ((App)App.Current).CommandMgr.Execute(deselectManyCmd, new MetaCodeInterviewsMemento(origAnswers, cloneAnswers), true))
+            if (0 < deselectManyCmd.Commands.Count && ((App)App.Current).CommandMgr.Execute(deselectManyCmd, new MetaCodeInterviewsMemento(origAnswers, liveAnswers), true))
             {
-                projectInfo.RemapTargetModalitiesSelectedProperty(cloneAnswers);
-                projectInfo.RemapTargetModalitiesIsResponseSelectableProperty(cloneAnswers);
+                projectInfo.RemapTargetModalitiesSelectedProperty(liveAnswers);
+                projectInfo.RemapTargetModalitiesIsResponseSelectableProperty(liveAnswers);
             }
         }
 
@@ -2189,12 +2189,12 @@ namespace CodingClient
             ProjectStateInfo projectInfo = ((App)App.Current).GetProjectStateInfo(project.ProjectID);
 
             List<Answer> origAnswers = new List<Answer>();
-            List<Answer> cloneAnswers = new List<Answer>();
+            List<Answer> liveAnswers = new List<Answer>();
             MetaCodeInterviewsCmd deselectManyCmd = new MetaCodeInterviewsCmd(CodingSettings.Current.CurrentProjectID, CodingSettings.Current.CurrentSurveyID);
             foreach (CodingAnswerPair pair in OpenDataGrid.SelectedItems)
             {
                 origAnswers.Add(pair.ClosedAnswer.Clone());
-                cloneAnswers.Add(pair.ClosedAnswer);
+                liveAnswers.Add(pair.ClosedAnswer);
                 foreach (string modalityID in pair.ClosedAnswer.Values)
                 {
                     SingleCodeCommand singleCodeCmd =
@@ -2209,10 +2209,10 @@ namespace CodingClient
                 }
             }
 
-            if (0 < deselectManyCmd.Commands.Count && ((App)App.Current).CommandMgr.Execute(deselectManyCmd, new MetaCodeInterviewsMemento(origAnswers, cloneAnswers), true))
+            if (0 < deselectManyCmd.Commands.Count && ((App)App.Current).CommandMgr.Execute(deselectManyCmd, new MetaCodeInterviewsMemento(origAnswers, liveAnswers), true))
             {
-                projectInfo.RemapTargetModalitiesSelectedProperty(cloneAnswers);
-                projectInfo.RemapTargetModalitiesIsResponseSelectableProperty(cloneAnswers);
+                projectInfo.RemapTargetModalitiesSelectedProperty(liveAnswers);
+                projectInfo.RemapTargetModalitiesIsResponseSelectableProperty(liveAnswers);
             }
 
         }
@@ -2242,8 +2242,8 @@ namespace CodingClient
         private void SwitchToCodeFrameView()
         {
             NavigationHelper.Navigate(new FadeTransition(GlobalConstants.FADE_TRANSITION_TIME),
-                    5,
-                    3);
+                    (int)App.eViews.eCodeFrameView,
+                    (int)App.eViews.eGridCodingView);
         }
 
         /// <summary>

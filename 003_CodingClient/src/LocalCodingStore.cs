@@ -264,9 +264,9 @@ namespace CodingClient
                     {
                         if (iso.FileExists(this.GetFilePath()))
                         {
-                            using (IsolatedStorageFileStream csvFile = iso.OpenFile(this.GetFilePath(), FileMode.Open, FileAccess.Read))
+                            using (IsolatedStorageFileStream fileStream = iso.OpenFile(this.GetFilePath(), FileMode.Open, FileAccess.Read))
                             {
-                                xmlFileContents = XElement.Load(csvFile);
+                                xmlFileContents = XElement.Load(fileStream);
 
                                 if (xmlFileContents.Attribute(_TAG_ATTRIBUTE_VERSION) == null)
                                 {
@@ -300,21 +300,21 @@ namespace CodingClient
                     return;
                 }
 
-                using (IsolatedStorageFile f = IsolatedStorageFile.GetUserStoreForApplication())
+                using (IsolatedStorageFile iso = IsolatedStorageFile.GetUserStoreForApplication())
                 {
-                    long q = f.Quota;
+                    long quota = iso.Quota;
 
-                    if (50 * 1024 * 1024 > q)
+                    if (50 * 1024 * 1024 > quota)
                     {
-                        f.IncreaseQuotaTo(50 * 1024 * 1024);
+                        iso.IncreaseQuotaTo(50 * 1024 * 1024);
                         this._HaveAskedToIncreaseStorage = true;
                     }
                     else
                     {
-                        long available = f.AvailableFreeSpace;
+                        long available = iso.AvailableFreeSpace;
                         if (10 * 1024 * 1024 > available)
                         {
-                            f.IncreaseQuotaTo(f.Quota + (10 * 1024 * 1024));
+                            iso.IncreaseQuotaTo(iso.Quota + (10 * 1024 * 1024));
                             this._HaveAskedToIncreaseStorage = true;
                         }
                     }

@@ -315,7 +315,7 @@ namespace CodingClient
 
                                 // filter broken project data
                                 where (
-                                    from element in ((XElement)project.Element("Context")).Descendants("Question")
+                                    from element in project.Element("Context").Descendants("Question")
                                     where ((string)element.Attribute("Role") == "Source") || ((string)element.Attribute("Role") == "Target")
                                     select element
                                     ).Count() == 2
@@ -327,17 +327,17 @@ namespace CodingClient
                                     Status = (project.Element("Status") != null ? (string)project.Element("Status") : "Unknown"),
                                     Name = (string)project.Element("Name"),
                                     Description = (string)project.Element("Description"),
-                                    Context = ((XElement)project.Element("Context")).ToString(),
+                                    Context = project.Element("Context").ToString(),
                                     CodingStartDate = (project.Element("CodingStartDate") != null ? new System.DateTime((int)project.Element("CodingStartDate").Attribute("year"),
                                                                          (int)project.Element("CodingStartDate").Attribute("month"),
                                                                          (int)project.Element("CodingStartDate").Attribute("day")) : System.DateTime.Now),
                                     CodingDueDate = (project.Element("CodingDueDate") != null ? new System.DateTime((int)project.Element("CodingDueDate").Attribute("year"),
                                                                          (int)project.Element("CodingDueDate").Attribute("month"),
                                                                          (int)project.Element("CodingDueDate").Attribute("day")) : System.DateTime.Now),
-                                    TargetQuestionID = (Int64)(from element in ((XElement)project.Element("Context")).Descendants("Question")
+                                    TargetQuestionID = (Int64)(from element in project.Element("Context").Descendants("Question")
                                                                where (string)element.Attribute("Role") == "Target"
                                                                select element).First().Attribute("ID"),
-                                    SourceQuestionID = (Int64)(from element in ((XElement)project.Element("Context")).Descendants("Question")
+                                    SourceQuestionID = (Int64)(from element in project.Element("Context").Descendants("Question")
                                                                where (string)element.Attribute("Role") == "Source"
                                                                select element).First().Attribute("ID")
                                 }).ToList();
@@ -449,13 +449,13 @@ namespace CodingClient
                     // For closed and loop questions the placeholder value "NSP" is filtered out,
                     // so such an answer can end up with zero values. Other question types keep
                     // every value.
-                    IEnumerable<string> quer =
+                    IEnumerable<string> values =
                         from value in answerElement.Elements("Value")
                         where (question.QuestionType == QuestionType.Closed) || (question.ElementType == ElementType.Loop)
                             ? (value.Value != "NSP") : true
                         select value.Value;
                     
-                    answer.Values = quer.ToObservableCollection();
+                    answer.Values = values.ToObservableCollection();
                     interview.AddAnswer(answer);
                 }
             }
@@ -587,7 +587,7 @@ namespace CodingClient
 
             // *** Add empty captions for missing languages
             // The server only offers full languages so this is most likely redundant 
-            foreach (Int64 languageID in from language in project.Languages where !modality.ContainsLocalisedCaption((Int64)language.LanguageID) select (Int64)language.LanguageID)
+            foreach (Int64 languageID in from language in project.Languages where !modality.ContainsLocalisedCaption(language.LanguageID) select language.LanguageID)
             {
                 // Ensures every project language has a caption, so lookups by language never come
                 // back empty.
@@ -663,7 +663,7 @@ namespace CodingClient
                             
                         // *** Add empty captions for missing languages
                         // The server only offers full languages so this is most likely redundant 
-                        foreach (Int64 languageID in project.Languages.Select(language => (Int64)language.LanguageID))
+                        foreach (Int64 languageID in project.Languages.Select(language => language.LanguageID))
                         {
                             if (!modality.ContainsLocalisedCaption(languageID))
                             {
@@ -729,7 +729,7 @@ namespace CodingClient
                     question.Captions.Add(caption.LanguageID, caption);
 
                 // Add localised captions
-                foreach (QuestionCaption caption2
+                foreach (QuestionCaption localisedCaption
                     in from longCaptionText in longCaptionElement.Descendants("text")
                        select new QuestionCaption
                        {
@@ -739,15 +739,15 @@ namespace CodingClient
                            LongCaption = ProjectXMLConverter.StripHTML((longCaptionText.FirstNode).ToString())
                        })
                 {
-                    if (!question.Captions.ContainsKey(caption2.LanguageID))
-                        question.Captions.Add(caption2.LanguageID, caption2);
+                    if (!question.Captions.ContainsKey(localisedCaption.LanguageID))
+                        question.Captions.Add(localisedCaption.LanguageID, localisedCaption);
                 }
 
                 // Add empty captions for missing languages
                 QuestionCaption previousCaption = null;
                 // Every project language receives a long caption: missing entries and empty ones
                 // fall back to the default-language text.
-                foreach (Int64 languageID in from language in project.Languages select (Int64)language.LanguageID)
+                foreach (Int64 languageID in from language in project.Languages select language.LanguageID)
                 {
                     if (!question.Captions.TryGetValue(languageID, out previousCaption))
                     {
@@ -803,7 +803,7 @@ namespace CodingClient
                         previousCaption = null;
                         // Repeats the fallback for short captions, so every language ends up with
                         // non-empty text whenever the default has some.
-                        foreach (Int64 languageID in from language in project.Languages select (Int64)language.LanguageID)
+                        foreach (Int64 languageID in from language in project.Languages select language.LanguageID)
                         {
                             if (!question.Captions.TryGetValue(languageID, out previousCaption))
                             {

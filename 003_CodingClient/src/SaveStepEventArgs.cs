@@ -104,7 +104,7 @@ namespace CodingClient
         public float PercentageDone
         {
             get { return _PercentageDone; }
-            set { _PercentageDone = (float)value; }
+            set { _PercentageDone = value; }
         }
 
         public String ErrorMessage

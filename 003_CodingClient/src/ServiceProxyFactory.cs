@@ -13,22 +13,19 @@ namespace CodingClient
     {
         public static string GetCodingServiceAddress()
         {
-            string address = ((App)(Application.Current)).ServiceURI;
-            return address;
+            return ((App)(Application.Current)).ServiceURI;
         }
 
         public static string GetCodingServiceEndpointAddress()
         {
             // Plain request/response calls go to the "/basicHTTP" path under the service URI.
-            string address = ((App)(Application.Current)).ServiceURI + "/basicHTTP";
-            return address;
+            return ((App)(Application.Current)).ServiceURI + "/basicHTTP";
         }
 
         public static string GetCodingServiceDuplexEndpointAddress()
         {
             // Server push goes to the "/duplexHTTP" path under the service URI.
-            string address = ((App)(Application.Current)).ServiceURI + "/duplexHTTP";
-            return address;
+            return ((App)(Application.Current)).ServiceURI + "/duplexHTTP";
         }
 
         public static PostCodingServiceClient CreateCodingServiceClient()
@@ -43,7 +40,7 @@ namespace CodingClient
                 );
 
             ((BasicHttpBinding)client.Endpoint.Binding).MaxBufferSize = int.MaxValue;
-            ((BasicHttpBinding)client.Endpoint.Binding).MaxReceivedMessageSize = 2147483647;
+            ((BasicHttpBinding)client.Endpoint.Binding).MaxReceivedMessageSize = int.MaxValue;
             // The binding receive timeout and the per-call operation timeout share one value, so a
             // call that takes longer than WS_TIMEOUT fails.
             client.Endpoint.Binding.ReceiveTimeout = GlobalConstants.WS_TIMEOUT;
@@ -69,7 +66,7 @@ namespace CodingClient
 
             ((PollingDuplexHttpBinding)client.Endpoint.Binding).InactivityTimeout = GlobalConstants.WS_INACTIVITY_TIMEOUT;
             ((PollingDuplexHttpBinding)client.Endpoint.Binding).MaxBufferSize = int.MaxValue;
-            ((PollingDuplexHttpBinding)client.Endpoint.Binding).MaxReceivedMessageSize = 2147483647;
+            ((PollingDuplexHttpBinding)client.Endpoint.Binding).MaxReceivedMessageSize = int.MaxValue;
             // The receive timeout is still WS_TIMEOUT, the same as for the basic client.
             client.Endpoint.Binding.ReceiveTimeout = GlobalConstants.WS_TIMEOUT;
             client.Endpoint.Binding.Namespace = ((App)(Application.Current)).ServiceNamespace;

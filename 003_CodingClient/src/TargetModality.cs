@@ -295,7 +295,7 @@ namespace CodingClient
         public bool IsSelected
         {
             // True only when Selected is true; both false and null give false.
-            get { return (Boolean)(true.Equals(Selected)); }
+            get { return true.Equals(Selected); }
         }
 
         public bool IsResponseSelectable

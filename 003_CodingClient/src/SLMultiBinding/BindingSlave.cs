@@ -13,7 +13,7 @@ namespace SLMultiBinding
 
         public object Value
         {
-            get { return (object)this.GetValue(ValueProperty); }
+            get { return this.GetValue(ValueProperty); }
             set { this.SetValue(ValueProperty, value); }
         }
 
