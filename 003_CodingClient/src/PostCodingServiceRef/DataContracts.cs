@@ -1,6 +1,6 @@
 // Data contracts of the PostCodingService, as the service reference generates them beside Reference.cs:
 // the client's copies of the CodingService messages (001 StandardMsg.cs), of UpdatedQuestionInfo and of
-// SyvonixFieldAPIErrors (005 ServiceDiscovery.cs). Contract names, namespace and member names are the service's,
+// SyvonixFieldAPIErrors (005 IPostCodingServiceDuplex.cs). Contract names, namespace and member names are the service's,
 // so the wire is the same; the lists the client fills are ObservableCollections.
 namespace CodingClient.PostCodingServiceRef {
     
