@@ -1072,17 +1072,17 @@ namespace CodingService
 
             // Each call creates a new COM instance and never caches or shares it. The caller owns
             // it and its connection for as long as it is used.
-            ValreVo afApi = new ValreVoClass();
+            ValreVo fieldApi = new ValreVoClass();
             // Address, port and timeout factor come from application settings read fresh on every
             // call. They are not validated here, so a bad setting only shows up when the API
             // connects.
-            afApi.FieldIPAddress = settings.FieldIPAddress;
-            afApi.FieldPort = settings.FieldPort;
-            afApi.TimeOutFactor = settings.TimeOutFactor;
+            fieldApi.FieldIPAddress = settings.FieldIPAddress;
+            fieldApi.FieldPort = settings.FieldPort;
+            fieldApi.TimeOutFactor = settings.TimeOutFactor;
             // The module name is set last, after the connection settings. Per the existing note,
             // the API refuses to work without it.
-            afApi.FieldModule = "Kodim";    // Mandatory, even in C# API
-            return afApi;
+            fieldApi.FieldModule = "Kodim";    // Mandatory, even in C# API
+            return fieldApi;
         }
 
         /// <summary>

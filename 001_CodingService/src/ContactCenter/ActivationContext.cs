@@ -26,7 +26,7 @@ namespace ContactCenter
 		{
 			if(SetManifestLocation(manifestLocation,ref error))
 			{
-				if(CreateActivateContext(ref error))
+				if(CreateActivationContext(ref error))
 				{
 					if(!ActivateActCtx(hActCtx,out lpCookie))
 					{
@@ -133,7 +133,7 @@ namespace ContactCenter
 		///		Create activation context with manifest
 		/// </summary>
 		///		
-		bool CreateActivateContext(ref string error)
+		bool CreateActivationContext(ref string error)
 		{
 			lock(typeof(ActivationContext))
 			{
