@@ -53,9 +53,7 @@ namespace SetMIMEMaps
                     mime.Extension = extension;
                     mime.MimeType = type;
 
-                    object newEntry = (object)mime;
-
-                    collection.Add(newEntry);
+                    collection.Add(mime);
                 }
 
                 // Commits even when nothing was added.
